@@ -1,0 +1,16 @@
+using System;
+using UnityEngine;
+
+
+[Serializable]
+public class activefalse : MonoBehaviour {
+
+
+	public void deactivate ()
+		{
+		
+			gameObject.SetActive(false);
+		
+		}
+
+}

@@ -1,0 +1,11 @@
+using System;
+using UnityEngine;
+
+
+[Serializable]
+public class audio : MonoBehaviour {
+
+	public void Update () {
+	
+	}
+}

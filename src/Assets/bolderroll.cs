@@ -1,0 +1,16 @@
+using System;
+using UnityEngine;
+
+
+[Serializable]
+public class bolderroll : MonoBehaviour {
+
+	public Bolder	truck;
+
+	public void Update () {
+	
+	if(!truck.hit)
+		transform.RotateAroundLocal(Vector3.right,Time.deltaTime*2);
+	
+	}
+}

@@ -1,0 +1,13 @@
+using System;
+using UnityEngine;
+
+
+[Serializable]
+public class cx : MonoBehaviour {
+
+	public void destroy () {
+	
+	gameObject.SetActive(false);
+	
+	}
+}

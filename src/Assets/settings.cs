@@ -1,0 +1,17 @@
+using System;
+using UnityEngine;
+
+
+[Serializable]
+public class settings : MonoBehaviour {
+
+	public float time;
+
+	public void Start () {
+	
+	
+	}
+
+	public void Update () {
+	}
+}

@@ -1,0 +1,60 @@
+using UnityEngine; 
+using System.Collections.Generic; 
+[System.Serializable]
+public class pool_Hill_Down : MonoBehaviour
+{
+	public GameObject coinPrefab;
+	public List<GameObject> coinPoolb  = new List<GameObject>();
+	public int counthill;
+	
+	public void  Start (){}
+	
+	public void  Update (){}
+	
+	public virtual bool  IsCoinFree ( GameObject coin  ){
+		var free = (bool)(!coin.activeInHierarchy) ;
+		
+		return free ;
+	}
+	
+	public virtual bool  isCoinPlaneFree ( GameObject coin  ){
+		var free = (bool)(!coin.activeInHierarchy) ;
+		if (free){
+			free = (bool)(coin.name == "Highway_Road_Hill_Down");
+		}
+		return free ;
+	}
+	
+	public virtual bool  isCoinCurveRFree ( GameObject coin  ){
+		var free = (bool)(!coin.activeInHierarchy) ;
+		if (free){
+			free = (bool)(coin.name == "Hill_Curve_Down_R");
+		}
+		return free ;
+	}
+	
+	public virtual bool  isCoinCurveLFree ( GameObject coin  ){
+		var free = (bool)(!coin.activeInHierarchy) ;
+		if (free){
+			free = (bool)(coin.name == "Hill_Curve_Down_L");
+		}
+		return free ;
+	}
+	
+	public virtual bool  isCoinUpFree ( GameObject coin  ){
+		var free = (bool)(!coin.activeInHierarchy) ;
+		if (free){
+			free = (bool)(coin.name == "HighWay_Up_Curve");
+		}
+		return free ;
+	}
+	
+	public virtual bool  isCoindownFree ( GameObject coin  ){
+		var free = (bool)(!coin.activeInHierarchy) ;
+		if (free){
+			free = (bool)(coin.name == "HighWay_Down_Curve");
+		}
+		return free ;
+	}
+	
+	}
