@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 
-[System.Serializable]
 public partial class score : MonoBehaviour
 {
     public System.Collections.IEnumerator boss()
@@ -281,7 +280,7 @@ public partial class score : MonoBehaviour
         check();
     }
 
-    public System.Collections.IEnumerator lastwindows()
+    public System.Collections.IEnumerator scoreboard()
     {
         black = true;
         if (!((CarCamera)cam.GetComponent(typeof(CarCamera))).audiopause) AudioListener.pause = false; else AudioListener.pause = true;

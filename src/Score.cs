@@ -197,9 +197,9 @@ public bool start;
 
 public fruitcollection jg;
 
-public int menudis=1;
-public int menudish=-1;
-public int menuDown=-1;
+public float menudis=1;
+public float menudish=-1;
+public float menuDown=-1;
 
 public bool homemenu=true;
 public bool salluselect;
@@ -590,7 +590,7 @@ contrx.rocketcount=rocketcountV;
 
 public IEnumerator stabilizeplatform(){
 	yield return new WaitForSeconds(stoptime);
-	
+	StartCoroutine(boss());
 }
 public void check (){
 if(salluselect == true && PlayerPrefs.GetInt("sallu") ==1 ){
@@ -757,5 +757,65 @@ public void creditsoff(){
 public IEnumerator doquitSetfalse(){
 	yield return new WaitForSeconds(0.5f);
 	doyouquit=false;
+}
+
+public void saveScore(){
+	PlayerPrefs.SetInt("Gemsscore",GemsscoreTemp);
+}
+
+//a digit d stands at d*0.1 on the ten-digit strip
+public void Conversion(){
+	numberOnes=scoreOnes*0.1f;
+	numberTens=scoreTens*0.1f;
+	numberhundreds=scorehundreds*0.1f;
+	numberthousands=scorethousands*0.1f;
+	numbertenths=scoretenth*0.1f;
+	numberlakhs=scorelakh*0.1f;
+}
+public void ConversionD(){
+	numberOnesD=scoreOnesD*0.1f;
+	numberTensD=scoreTensD*0.1f;
+	numberhundredsD=scorehundredsD*0.1f;
+	numberthousandsD=scorethousandsD*0.1f;
+	numbertenthsD=scoretenthD*0.1f;
+	numberlakhsD=scorelakhD*0.1f;
+}
+public void ConversionM(){
+	numberOnesM=scoreOnesM*0.1f;
+	numberTensM=scoreTensM*0.1f;
+	numberhundredsM=scorehundredsM*0.1f;
+	numberthousandsM=scorethousandsM*0.1f;
+}
+public void ConversionF(){
+	numberOnesF=scoreOnesF*0.1f;
+	numberTensF=scoreTensF*0.1f;
+	numberhundredsF=scorehundredsF*0.1f;
+	numberthousandsF=scorethousandsF*0.1f;
+	numbertenthsF=scoretenthF*0.1f;
+	numberlakhsF=scorelakhF*0.1f;
+	numbercroresF=scorecroreF*0.1f;
+}
+public void ConversionDG(){
+	numberOnesDG=scoreOnesDG*0.1f;
+	numberTensDG=scoreTensDG*0.1f;
+	numberhundredsDG=scorehundredsDG*0.1f;
+	numberthousandsDG=scorethousandsDG*0.1f;
+	numbertenthsDG=scoretenthDG*0.1f;
+	numberlakhsDG=scorelakhDG*0.1f;
+}
+
+//the counter's offset moves one digit's spacing for each digit past two
+public void updatex(int sco){ xpos=offset(sco,10); }
+public void updatexD(int sco){ xposD=offset(sco,10); }
+public void updatexM(int sco){ xposM=offset(sco,10); }
+public void updatexDG(int sco){ xposDG=offset(sco,10); }
+public void updatexF(int sco){ xposF=offset(sco,15); }
+int offset(int sco, int step){
+	if(sco>=1000000) return step*5;
+	else if(sco>=100000) return step*4;
+	else if(sco>=10000) return step*3;
+	else if(sco>=1000) return step*2;
+	else if(sco>=100) return step;
+	return 0;
 }
 }

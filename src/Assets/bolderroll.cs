@@ -5,7 +5,7 @@ using UnityEngine;
 [Serializable]
 public class bolderroll : MonoBehaviour {
 
-	public Bolder	truck;
+	public Truck	truck;
 
 	public void Update () {
 	

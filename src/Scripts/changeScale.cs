@@ -255,4 +255,31 @@ public partial class score: MonoBehaviour {
 		}
 		}
 	}
+
+	//the power upgrade window: one row a power, its level and the price of the next
+	void CreateGroupWindow(int windowID){
+		string[] powers={"magcount","supcount","mulcount","savecount","rocketcount"};
+		int[] caps={4,4,4,5,5};
+		int[] prices={1000,5000,10000,15000,20000,25000};
+		Texture2D[] levels={number,number1,number2,number3,number4,number5};
+		Texture2D[] priceTags={oneth,fivth,tenth,fifth,tweth,twtth};
+		buttonStyle.normal.background=buy;
+		for(int i=0;i<powers.Length;i++){
+			int level=PlayerPrefs.GetInt(powers[i]);
+			float y=20+i*100+scrollVector;
+			GUI.DrawTexture(new Rect(20,y,90,90),levels[Mathf.Clamp(level,0,5)]);
+			GUI.DrawTexture(new Rect(120,y+20,90,45),priceTags[Mathf.Clamp(level,0,5)]);
+			if(GUI.Button(new Rect(220,y,90,90),string.Empty,buttonStyle) && level<caps[i] && GemsscoreTemp>=prices[level]){
+				sC.click();
+				PlayerPrefs.SetInt(powers[i],level+1);
+				GemsscoreTemp-=prices[level];
+				saveScore();
+			}
+		}
+		magcountV=PlayerPrefs.GetInt("magcount");
+		supcountV=PlayerPrefs.GetInt("supcount");
+		mulcountV=PlayerPrefs.GetInt("mulcount");
+		savecountV=PlayerPrefs.GetInt("savecount");
+		rocketcountV=PlayerPrefs.GetInt("rocketcount");
+	}
 }

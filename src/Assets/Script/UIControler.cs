@@ -69,7 +69,7 @@ public class UIControler : MonoBehaviour {
 		
 	}
 	}
-	void checkRocket(){
+	public void checkRocket(){
 	
 	if (PlayerPrefs.GetInt("rocketcount")>0)
 	{

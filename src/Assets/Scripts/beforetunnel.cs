@@ -82,7 +82,7 @@ public class beforetunnel : MonoBehaviour {
 			tagged = true;
 		}
 		
-		if(inst==boo && dis < 130 && g != 0)
+		if(inst==boo && dis < 130 && g == 0)
 		{	
 			InstantiateCoin();
 			inst = false;

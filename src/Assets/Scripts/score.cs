@@ -5,10 +5,46 @@ using UnityScript.Lang;
 
 public partial class score : MonoBehaviour
 {
+	public System.Collections.IEnumerator Buy()
+	{
+		return new bz(this).GetEnumerator();
+	}
+
+	public System.Collections.IEnumerator playGame()
+	{
+		return new cb(this).GetEnumerator();
+	}
+
+	public void FuRetry()
+	{
+		StartCoroutine(pauseretry());
+	}
+
+	[System.Serializable]
 	internal sealed partial class bz : GenericGenerator<object>
 	{
+		internal score nh;
+
+		public bz(score self_)
+		{
+			nh = self_;
+		}
+
+		public override System.Collections.Generic.IEnumerator<object> GetEnumerator()
+		{
+			return new ca(nh);
+		}
+
+		[System.Serializable]
 		internal sealed partial class ca : GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
 		{
+			internal score nh;
+
+			public ca(score self_)
+			{
+				nh = self_;
+			}
+
 			public override bool MoveNext()
 			{
 				switch (_state)
