@@ -17,6 +17,7 @@ namespace UnityEngine
 		readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 		AnimationState playing;
 		public string clip = "default";
+		public bool playAutomatically;
 		// The host hears here when a clip ends, to fire the clip's animation events.
 		public static event System.Action<Animation, string> Ended;
 

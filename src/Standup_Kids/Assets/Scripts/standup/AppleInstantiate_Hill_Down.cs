@@ -108,8 +108,11 @@ public class AppleInstantiate_Hill_Down : MonoBehaviour
 			this.Place(this.pooc.isCoindownFree, 6);
 			this.pooc.counthill = 0;
 		}
-		this.coin.transform.position = this.child.position;
-		this.coin.transform.rotation = this.child.rotation;
+		if (this.coin)
+		{
+			this.coin.transform.position = this.child.position;
+			this.coin.transform.rotation = this.child.rotation;
+		}
 		return this.coin;
 	}
 
