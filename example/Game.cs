@@ -102,11 +102,11 @@ public class Game
 			if (s.doyoumenu) return "do you want to buy";
 			if (s.doyouquit) return "quit?";
 			if (Scenes.UI.Save.gameObject.activeInHierarchy) return "save me";
+			if (Scenes.UI.playB.gameObject.activeInHierarchy) return "paused";
 			if (s.homemenu) return "home";
 			if (s.buymenu) return "buy";
 			if (s.pomenu) return "power";
 			if (s.black && s.retry.gameObject.activeInHierarchy) return "board";
-			if (Scenes.UI.pause) return "paused";
 			if (s.gameStart && !s.black) return Time.timeScale < 0.5f ? "playing (slow motion)" : "playing";
 			return "...";
 		}

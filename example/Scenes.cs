@@ -574,6 +574,7 @@ public static class Scenes
 		s.poolH = poolH; s.poolV = poolV; s.poolHD = poolHD; s.poolA = poolA; s.poolM = poolMango; s.poolO = poolOrange; s.poolAp = poolApple; s.poolF = poolF; s.poolMag = mag;
 		s.gSkin = new GUISkin(); s.skin = new GUISkin();
 		s.buttonsWindowRect = new Rect(100, 20, 400, 540);
+		s.scrollMinButtons = 100; s.scrollMargin = 50; s.touchSpeed = 1; s.coastSpeed = 1; s.marginSpringiness = 100;
 		s.sardar = Clips(6); s.salman = Clips(2); s.rajni = Clips(4); s.monkey = Clips(4);
 
 		// the rocket, save me and its countdown to the board

@@ -1,0 +1,52 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The engine is one static world: the tests take turns in it.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+static class Run
+{
+	// A fresh install, through the splash screen to the home menu.
+	public static Game Home()
+	{
+		Debug.quiet = true;
+		var g = new Game();
+		g.Wait(8.5f);
+		Assert.Equal("TheGame", g.level);
+		return g;
+	}
+
+	// Home, the tutorial turned off, Play, and the scooter under way.
+	public static Game Riding()
+	{
+		var g = Home();
+		Assert.True(g.Tap("tutorialOn"));
+		g.Wait(1.5f);
+		Assert.True(g.Tap("play"));
+		g.Until(() => Scooter.delaystart > 2.3f, 8);
+		Assert.Equal("playing", g.Menu);
+		return g;
+	}
+
+	public static score Score => Scenes.Score;
+	public static scooterScr Scooter => Scenes.Scooter;
+
+	// Steps until `done` holds, or fails after `seconds`.
+	public static void Until(this Game g, System.Func<bool> done, float seconds)
+	{
+		for (float t = 0; t < seconds && !done(); t += Game.Frame) g.Step();
+		Assert.True(done(), "not within " + seconds + " s: " + g.Status());
+	}
+
+	// A pooled pick-up or fruit put just ahead of the scooter, as the fruit placers put them.
+	public static GameObject Ahead(System.Collections.Generic.List<GameObject> pool, float distance = 1)
+	{
+		var o = pool.First(p => !p.activeSelf);
+		o.SetActive(true);
+		o.transform.position = Scooter.scoodum.position + Scooter.transform.forward * distance;
+		return o;
+	}
+
+	public static void NoErrors() => Assert.Empty(Engine.errors);
+}
