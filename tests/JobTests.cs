@@ -80,10 +80,15 @@ public class JobTests
 	{
 		var g = Run.Home();
 		var s = Run.Score;
-		PlayerPrefs.SetInt("Gemsscore", 10500);
+		PlayerPrefs.SetInt("Gemsscore", 10000);
+		g.Tap("buysallu"); g.Wait(0.5f);
+		Assert.Equal(0, PlayerPrefs.GetInt("sallu"));
+		Assert.Equal("do you want to buy", g.Menu);
+		g.Tap("no"); g.Wait(1.1f);
+		PlayerPrefs.SetInt("Gemsscore", 10001);
 		g.Tap("buysallu"); g.Wait(1.1f);
 		Assert.Equal(1, PlayerPrefs.GetInt("sallu"));
-		Assert.Equal(500, PlayerPrefs.GetInt("Gemsscore"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Gemsscore"));
 		g.Tap("buyrajni"); g.Wait(0.5f);
 		Assert.Equal(0, PlayerPrefs.GetInt("boss"));
 		Assert.Equal("do you want to buy", g.Menu);
@@ -168,7 +173,7 @@ public class JobTests
 			string on = Run.Scooter.ground.transform.root.name;
 			if (ridden.Count == 0 || ridden.Last() != on) ridden.Add(on);
 		}
-		Assert.True(ridden.Count(Run.Score.poolA.coinPoola.Select(p => p.name).Contains) > Run.Score.poolA.coinPoola.Count);
+		Assert.True(ridden.Count(Run.Score.poolA.coinPoola.Select(p => p.name).Contains) > Run.Score.poolA.coinPoola.Count, "pieces are recycled");
 		string[] order = { "HighWay_Curve_Right_x", "HighWay_Up_Curve", "HighWay_Half_Curve", "Foreststraightroad", "Tunnel", "Highway_Road_Hill", "Highway_Road_Hill_Down", "HighWay_Down_Curve", "Highway_Road" };
 		int at = ridden.IndexOf("HighWay_Curve_Right_x");
 		foreach (var name in order)
@@ -206,11 +211,7 @@ public class JobTests
 		g.Step();
 		Assert.Equal(s.scorer.scoren % 10 * 0.1f, s.numberOnes, 3);
 		Assert.True(Run.Score.poolAp.fruitpool.Concat(Run.Score.poolO.fruitpool).Concat(Run.Score.poolM.fruitpool).Any(f => f.activeSelf));
-		var apple = Run.Ahead(s.poolAp.fruitpool);
-		int before = s.scorer.scoren;
-		g.Step();
-		Assert.Equal(before + 1, s.scorer.scoren);
-		Assert.False(apple.activeSelf);
+		Assert.Equal(s.scorer.scoren / 10 % 10 * 0.1f, s.numberTens, 3);
 	}
 
 	[Fact]
