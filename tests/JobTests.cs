@@ -100,12 +100,8 @@ public class JobTests
 	[Fact]
 	public void Job05_PowerUpgrades_WindowFacefriendAndHome()
 	{
-		var g = Run.Home();
+		var g = Run.PowerMenu(3000);
 		var s = Run.Score;
-		PlayerPrefs.SetInt("Gemsscore", 3000);
-		s.GemsscoreTemp = 3000;
-		g.Tap("upgrade"); g.Wait(1.5f);
-		Assert.Equal("power", g.Menu);
 		g.Touch(365, 1030);
 		Assert.Equal(1, PlayerPrefs.GetInt("magcount"));
 		Assert.Equal(2000, PlayerPrefs.GetInt("Gemsscore"));

@@ -89,11 +89,8 @@ public class RuleTests
 	[Fact]
 	public void PowerWindow_RefusesTooFewGemsAndStopsAtEachCap()
 	{
-		var g = Run.Home();
+		var g = Run.PowerMenu(500);
 		var s = Run.Score;
-		PlayerPrefs.SetInt("Gemsscore", 500);
-		s.GemsscoreTemp = 500;
-		g.Tap("upgrade"); g.Wait(1.5f);
 		g.Touch(365, 1030);
 		Assert.Equal(0, PlayerPrefs.GetInt("magcount"));
 		Assert.Equal(500, s.GemsscoreTemp);
@@ -116,10 +113,7 @@ public class RuleTests
 	[Fact]
 	public void BoughtMagnet_LastsLongerInTheNextRun()
 	{
-		var g = Run.Home();
-		PlayerPrefs.SetInt("Gemsscore", 1000);
-		Run.Score.GemsscoreTemp = 1000;
-		g.Tap("upgrade"); g.Wait(1.5f);
+		var g = Run.PowerMenu(1000);
 		g.Touch(365, 1030);
 		g.Tap("home"); g.Wait(2.5f);
 		g.Tap("tutorialOn"); g.Wait(1.5f);
@@ -152,12 +146,10 @@ public class RuleTests
 	[Fact]
 	public void ForestPiece_PlacesForestUntilTheLimitThenTheTunnel()
 	{
-		var g = Run.Riding();
+		Run.Riding();
 		var poolF = Run.Score.poolF;
 		var piece = poolF.coinPoolf[0];
-		piece.SetActive(true);
-		g.Step();
-		var forest = piece.GetComponent<forestInstantiate>();
+		var forest = Run.Piece<forestInstantiate>(piece);
 		poolF.count = 0;
 		forest.InstantiateCoin();
 		Assert.Contains(forest.coin.name, new[] { "Foreststraightroad", "Forest_UpDown" });
@@ -173,12 +165,9 @@ public class RuleTests
 	[Fact]
 	public void DownhillPiece_PlacesCurvesAndPlanesThenTheWayBack()
 	{
-		var g = Run.Riding();
+		Run.Riding();
 		var pooc = Run.Score.poolHD;
-		var piece = pooc.coinPoolb[0];
-		piece.SetActive(true);
-		g.Step();
-		var down = piece.GetComponent<AppleInstantiate_Hill_Down>();
+		var down = Run.Piece<AppleInstantiate_Hill_Down>(pooc.coinPoolb[0]);
 		pooc.counthill = 0;
 		down.prev = 3;
 		down.InstantiateCoin();

@@ -29,6 +29,26 @@ static class Run
 		return g;
 	}
 
+	// Home with saved gems, then the power menu.
+	public static Game PowerMenu(int gems)
+	{
+		var g = Home();
+		PlayerPrefs.SetInt("Gemsscore", gems);
+		Score.GemsscoreTemp = gems;
+		g.Tap("upgrade");
+		g.Wait(1.5f);
+		Assert.Equal("power", g.Menu);
+		return g;
+	}
+
+	// A pooled road piece set going during a ride, its Start run.
+	public static T Piece<T>(GameObject piece) where T : Component
+	{
+		piece.SetActive(true);
+		Engine.Step(Game.Frame);
+		return piece.GetComponent<T>();
+	}
+
 	public static score Score => Scenes.Score;
 	public static scooterScr Scooter => Scenes.Scooter;
 
