@@ -98,7 +98,9 @@ public static class Scenes
 	{
 		hud = Obj("GUI").transform;
 		Gui("loading", 0.5f, 0.2f);
-		Add<loadgame>(Obj("loader"));
+		var loader = Obj("loader");
+		Add<Playerprefs>(loader);
+		Add<loadgame>(loader);
 	}
 
 	static void TheGame()

@@ -19,12 +19,16 @@ public class JobTests
 		Assert.Equal(1, PlayerPrefs.GetInt("installed"));
 		Assert.Equal(1, PlayerPrefs.GetInt("tutorial"));
 		Assert.Equal(1, PlayerPrefs.GetInt("savecount"));
-		foreach (var scene in new[] { "Logo", "Loading" })
-		{
-			g = new Game(scene: scene);
-			g.Wait(1.1f);
-			Assert.Equal("TheGame", g.level);
-		}
+		PlayerPrefs.SetInt("Gemsscore", 500);
+		PlayerPrefs.SetInt("sallu", 1);
+		g.Load("Loading");
+		Assert.Equal(0, PlayerPrefs.GetInt("Gemsscore"));
+		Assert.Equal(0, PlayerPrefs.GetInt("sallu"));
+		g.Wait(1.1f);
+		Assert.Equal("TheGame", g.level);
+		g = new Game(scene: "Logo");
+		g.Wait(1.1f);
+		Assert.Equal("TheGame", g.level);
 	}
 
 	[Fact]
@@ -117,12 +121,13 @@ public class JobTests
 	[Fact]
 	public void Job06_StartingARun_TheChosenRiderRidesWithTheHud()
 	{
-		var g = Run.Home();
+		Run.Riding(home =>
+		{
+			PlayerPrefs.SetInt("sallu", 1);
+			home.Drag(360, 700, -720, 0);
+			home.Wait(1.5f);
+		});
 		var s = Run.Score;
-		PlayerPrefs.SetInt("sallu", 1);
-		g.Drag(360, 700, -720, 0); g.Wait(1.5f);
-		g.Tap("tutorialOn"); g.Wait(1.5f);
-		g.Tap("play"); g.Wait(4.5f);
 		Assert.Equal("sallu", PlayerPrefs.GetString("char "));
 		Assert.Same(Run.Scooter.sallu, Run.Scooter.sardar);
 		Assert.True(Run.Scooter.sallu.activeSelf);
@@ -309,12 +314,9 @@ public class JobTests
 	[Fact]
 	public void Job15_Sound_MusicFadesClicksPointsAndCrash()
 	{
-		var g = Run.Home();
+		var g = Run.Riding(home => Assert.True(Run.Score.sC.backgroundMusicM.isPlaying));
 		var sC = Run.Score.sC;
-		Assert.True(sC.backgroundMusicM.isPlaying);
-		g.Tap("tutorialOn"); g.Wait(1.5f);
-		g.Tap("play");
-		g.Wait(7);
+		g.Wait(1);
 		Assert.False(sC.backgroundMusicM.isPlaying);
 		Assert.True(sC.backgroundMusic.isPlaying);
 		Assert.Equal(0.3f, sC.backgroundMusic.volume, 2);

@@ -191,11 +191,7 @@ public class RuleTests
 	[Fact]
 	public void AudioSetting_SurvivesPauseAndResume()
 	{
-		var g = Run.Home();
-		g.Tap("audioon"); g.Wait(1.1f);
-		g.Tap("tutorialOn"); g.Wait(1.5f);
-		g.Tap("play");
-		g.Until(() => Run.Scooter.delaystart > 2.3f, 8);
+		var g = Run.Riding(home => { home.Tap("audioon"); home.Wait(1.1f); });
 		g.Tap("pauseB");
 		g.Tap("playB");
 		Assert.True(AudioListener.pause);
@@ -204,11 +200,8 @@ public class RuleTests
 	[Fact]
 	public void Rocket_IsOfferedOnlyWhileOneIsLeft()
 	{
-		var g = Run.Home();
-		PlayerPrefs.SetInt("rocketcount", 0);
-		g.Tap("tutorialOn"); g.Wait(1.5f);
-		g.Tap("play");
-		g.Wait(12);
+		var g = Run.Riding(home => PlayerPrefs.SetInt("rocketcount", 0));
+		g.Wait(6);
 		Assert.False(Scenes.UI.StartRocket);
 		Assert.False(Scenes.UI.Rocket.gameObject.activeSelf);
 	}

@@ -17,10 +17,11 @@ static class Run
 		return g;
 	}
 
-	// Home, the tutorial turned off, Play, and the scooter under way.
-	public static Game Riding()
+	// Home (where `atHome` is done first), the tutorial turned off, Play, and the scooter under way.
+	public static Game Riding(System.Action<Game> atHome = null)
 	{
 		var g = Home();
+		atHome?.Invoke(g);
 		Assert.True(g.Tap("tutorialOn"));
 		g.Wait(1.5f);
 		Assert.True(g.Tap("play"));
