@@ -19,12 +19,12 @@ public class Game
 	// A fresh install: empty PlayerPrefs, the first scene.
 	public Game(int seed = 1, string scene = "Splash")
 	{
+		Engine.Boot();
 		Random.seed = seed;
 		PlayerPrefs.DeleteAll();
-		Time.timeScale = 1;
 		AudioListener.pause = false;
 		AdMobPlugin.bannerShown = false;
-		Engine.errors.Clear();
+		Application.quit = false;
 		Load(scene);
 	}
 
