@@ -12,7 +12,6 @@ namespace UnityEngine
 		public static Vector2 operator -(Vector2 a, Vector2 b) => new Vector2(a.x - b.x, a.y - b.y);
 		public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
 		public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
-		public override string ToString() => $"({x:F1}, {y:F1})";
 	}
 
 	public struct Vector3
@@ -100,7 +99,6 @@ namespace UnityEngine
 		}
 		public static Quaternion operator *(Quaternion a, Quaternion b) => From(Num.Quaternion.Multiply(a.Nq, b.Nq));
 		public static Vector3 operator *(Quaternion q, Vector3 v) => Vector3.From(Num.Vector3.Transform(v.Nv, q.Nq));
-		public override string ToString() => eulerAngles.ToString();
 	}
 
 	public static class Mathf

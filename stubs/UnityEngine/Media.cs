@@ -8,7 +8,7 @@ namespace UnityEngine
 	{
 		public string name;
 		public bool enabled;
-		public float weight, time, speed = 1, length = 1;
+		public float weight, time, length = 1;
 		public float normalizedTime { get => time / length; set => time = value * length; }
 	}
 
@@ -30,7 +30,6 @@ namespace UnityEngine
 			}
 		}
 		public bool isPlaying => playing != null;
-		public bool IsPlaying(string name) => playing != null && playing.name == name;
 		public bool Play() => Play(clip);
 		public bool Play(string name)
 		{
@@ -44,7 +43,7 @@ namespace UnityEngine
 		internal void Advance(float dt)
 		{
 			if (playing == null || !enabled) return;
-			playing.time += dt * playing.speed;
+			playing.time += dt;
 			if (playing.time < playing.length) return;
 			var ended = playing;
 			playing.time = playing.length;
@@ -126,10 +125,7 @@ namespace UnityEngine
 	public class Texture : Object { }
 	public class Texture2D : Texture { }
 
-	public class TextAsset : Object
-	{
-		public string text = "";
-	}
+	public class TextAsset : Object { }
 
 	public class Material : Object
 	{

@@ -12,7 +12,6 @@ namespace UnityEngine
 		string objectName;
 		public virtual string name { get => objectName; set => objectName = value; }
 		public static implicit operator bool(Object o) => !ReferenceEquals(o, null);
-		public override string ToString() => name;
 
 		// Copies a GameObject with its children and components; the copies' fields are shallow.
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
@@ -166,7 +165,6 @@ namespace UnityEngine
 			}
 		}
 		public Transform root => parentT == null ? this : parentT.root;
-		public int childCount => children.Count;
 		public Vector3 lossyScale => parentT == null ? localScale : Vector3.Scale(parentT.lossyScale, localScale);
 
 		public Vector3 position
