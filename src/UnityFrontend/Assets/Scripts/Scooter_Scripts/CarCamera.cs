@@ -8,15 +8,13 @@ public class CarCamera : MonoBehaviour
 	public float finalmove;
 	public float Maxshake;
 	public bool audiopause;
-	public float distance = 6;
-	public float height = 3;
 
-	//stands behind and above the target, looking along its forward
+	//stands 6 behind and 3 above the target, looking along its forward
 	public void LateUpdate ()
 	{
 		if (target)
 		{
-			transform.position = target.position - target.forward * distance + Vector3.up * height;
+			transform.position = target.position - target.forward * 6 + Vector3.up * 3;
 			transform.rotation = target.rotation;
 		}
 	}
