@@ -91,7 +91,7 @@ namespace UnityEngine
 		public Component GetComponent(System.Type type) => components.Find(type.IsInstanceOfType);
 		public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
 
-		public void SendMessage(string message) { foreach (var b in components.ToArray()) if (b is MonoBehaviour m) Engine.Send(m, message); }
+		public void SendMessage(string message, params object[] args) { foreach (var b in components.ToArray()) if (b is MonoBehaviour m) Engine.Send(m, message, args); }
 
 		// Finds an active object by name, or by a path from a root ("Scooter/Scooter_Dummy").
 		public static GameObject Find(string name)
