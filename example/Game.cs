@@ -122,6 +122,7 @@ public class Game
 		var sc = Scenes.Scooter;
 		return $"level {level} | {Menu} | selected {selected} | rider {PlayerPrefs.GetString("char ")} | distance {(int)sc.dist} | lane {sc.strap} | fruit {Scenes.Fruit.scoren} | x{Scenes.Fruit.multiplier}" +
 			$" | gems {PlayerPrefs.GetInt("Gemsscore")} | high score {PlayerPrefs.GetInt("HighScore")} | save-me {PlayerPrefs.GetInt("savecount")} | rockets {PlayerPrefs.GetInt("rocketcount")}" +
-			$" | powers {(powers == "" ? "none" : powers)} | banner {(AdMobPlugin.bannerShown ? "shown" : "hidden")}";
+			$" | powers {(powers == "" ? "none" : powers)} | banner {(AdMobPlugin.bannerShown ? "shown" : "hidden")} | sound {(AudioListener.pause ? "off" : "on")}" +
+			$" | tutorial {(PlayerPrefs.GetInt("tutorial") == 1 ? "on" : "off")} | levels magnet {PlayerPrefs.GetInt("magcount")} super {PlayerPrefs.GetInt("supcount")} multiplier {PlayerPrefs.GetInt("mulcount")}";
 	}
 }

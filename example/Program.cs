@@ -1,11 +1,12 @@
-// Starts the game at its splash screen and reads one command a line from standard input:
-// wait S | tap NAME | touch X Y | drag DX | swipe left|right|up | key escape
+// Starts the game at its splash screen (or the scene its argument names) and reads one command a
+// line from standard input: wait S | tap NAME | touch X Y | drag DX | swipe left|right|up | key escape.
+// It ends when the game quits.
 using System;
 using System.Globalization;
 using UnityEngine;
 
 Debug.quiet = true;
-var game = new Game();
+var game = new Game(scene: args.Length > 0 ? args[0] : "Splash");
 Console.WriteLine(game.Status());
 string line;
 while ((line = Console.ReadLine()) != null)
@@ -27,4 +28,5 @@ while ((line = Console.ReadLine()) != null)
 	Console.WriteLine(game.Status());
 	foreach (var error in System.Linq.Enumerable.Distinct(Engine.errors)) Console.WriteLine("error: " + string.Join(" ", System.Linq.Enumerable.Take(error.Split('\n'), 2)));
 	Engine.errors.Clear();
+	if (Application.quit) { Console.WriteLine("(the game quit)"); break; }
 }
