@@ -13,17 +13,28 @@ namespace UnityEngine
 		public Vector3 center;
 		public Vector3 size = Vector3.one;
 
-		internal (Vector3 min, Vector3 max) Bounds()
+		// The eight corners in the world; 1, 2 and 4 lie along the box's x, y and z edges from 0.
+		internal Vector3[] Corners()
 		{
-			Vector3 min = new Vector3(float.MaxValue, float.MaxValue, float.MaxValue), max = -min;
+			var corners = new Vector3[8];
 			for (int i = 0; i < 8; i++)
+				corners[i] = transform.TransformPoint(center + Vector3.Scale(size * 0.5f, new Vector3((i & 1) == 0 ? -1 : 1, (i & 2) == 0 ? -1 : 1, (i & 4) == 0 ? -1 : 1)));
+			return corners;
+		}
+
+		// Two turned boxes overlap unless an edge of either, or the cross of an edge of each, parts them.
+		internal static bool Overlap(Vector3[] a, Vector3[] b)
+		{
+			var axes = new System.Collections.Generic.List<Vector3> { a[1] - a[0], a[2] - a[0], a[4] - a[0], b[1] - b[0], b[2] - b[0], b[4] - b[0] };
+			for (int i = 0; i < 3; i++) for (int j = 3; j < 6; j++) axes.Add(Vector3.Cross(axes[i], axes[j]));
+			foreach (var axis in axes)
 			{
-				var corner = center + Vector3.Scale(size * 0.5f, new Vector3((i & 1) == 0 ? -1 : 1, (i & 2) == 0 ? -1 : 1, (i & 4) == 0 ? -1 : 1));
-				var p = transform.TransformPoint(corner);
-				min = new Vector3(System.Math.Min(min.x, p.x), System.Math.Min(min.y, p.y), System.Math.Min(min.z, p.z));
-				max = new Vector3(System.Math.Max(max.x, p.x), System.Math.Max(max.y, p.y), System.Math.Max(max.z, p.z));
+				float aMin = float.MaxValue, aMax = float.MinValue, bMin = float.MaxValue, bMax = float.MinValue;
+				foreach (var p in a) { float d = Vector3.Dot(p, axis); aMin = System.Math.Min(aMin, d); aMax = System.Math.Max(aMax, d); }
+				foreach (var p in b) { float d = Vector3.Dot(p, axis); bMin = System.Math.Min(bMin, d); bMax = System.Math.Max(bMax, d); }
+				if (aMax < bMin || bMax < aMin) return false;
 			}
-			return (min, max);
+			return true;
 		}
 
 		// Distance along a unit ray to this box, or -1.
