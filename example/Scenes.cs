@@ -17,7 +17,10 @@ public static class Scenes
 		["saveme"] = "waveEnable", ["fade"] = "deactivate", ["smash"] = "destroy", ["ready"] = "inactive",
 	};
 
-	const float Lane = 3.8f, W = 7, L = 100, R = 30;
+	// The scooter's lanes lie 190 of its units apart: at its scale, 7.32 m, as the half curve's placer
+	// sets the two-lane forest half a lane (3.66 m) aside, and its jump then tops the fruit arcs (7 m).
+	// The curves' radius is the 190 m that scooterScr takes on a hill it enters without a curve.
+	const float Scale = 0.0385f, Lane = 7.32f, W = 1.5f * Lane, L = 100, R = 190;
 	static Transform hud;
 
 	// what the host reads for its status line
@@ -132,7 +135,7 @@ public static class Scenes
 
 		// the scooter and its riders
 		var scooterGo = Obj("Scooter", null, active: false);
-		scooterGo.transform.localScale = new Vector3(0.02f, 0.02f, 0.02f);
+		scooterGo.transform.localScale = new Vector3(Scale, Scale, Scale);
 		var scoot = Scooter = Add<scooterScr>(scooterGo);
 		scoot.control = Add<CharacterController>(scooterGo);
 		var dummy = Obj("Scooter_Dummy", scooterGo.transform);
@@ -335,9 +338,10 @@ public static class Scenes
 		{
 			var g = Obj(ground, p.transform, side * R, 0, 0);
 			g.layer = 30;
-			// a half curve's two boxes meet, a little overlapped, on its middle line
-			float cx = half ? -side * (R + 0.5f - W) / 2 : -side * R / 2;
-			Box(g, new Vector3(cx, -0.51f, (R + W) / 2), new Vector3(half ? R + W + 0.5f : R + 2 * W, 1, R + W));
+			// the box ends where the curve does and the next piece begins; a half curve's two boxes meet,
+			// a little overlapped, on its middle line
+			float inner = half ? 0.5f : W;
+			Box(g, new Vector3(-side * (R + inner) / 2, -0.51f, (R + W) / 2), new Vector3(R + inner, 1, R + W));
 			var end = half ? p.transform.Find(side < 0 ? "Child_Left" : "Child_Right") : p.transform.Find("Child");
 			end.localPosition = new Vector3(side * R, 0, R);
 			end.localRotation = Quaternion.Euler(0, side * 90, 0);
@@ -399,11 +403,12 @@ public static class Scenes
 			var p = Straight(i % 2 == 0 ? "Foreststraightroad" : "Forest_UpDown", typeof(forestInstantiate));
 			var ff = Add<fruit_apple_instantiate_forest>(p);
 			ff.poolA = poolApple; ff.poolB = poolOrange; ff.poolC = poolMango; ff.poolD = poolJack;
-			var tree = Obj("Tree", p.transform, i % 4 < 2 ? -Lane : Lane, 0, 70);
+			// the forest's two lanes lie half a lane either side of its middle
+			var tree = Obj("Tree", p.transform, i % 4 < 2 ? -Lane / 2 : Lane / 2, 0, 70);
 			var trunk = Obj("Trunk", tree.transform, 0, 2, 0);
 			trunk.tag = "tree";
 			Box(trunk, Vector3.zero, new Vector3(2, 4, 2), true);
-			var rockGo = Obj("ForestRock", p.transform, 0, 1, i % 3 == 0 ? 40 : -1000);
+			var rockGo = Obj("ForestRock", p.transform, i % 4 < 2 ? Lane / 2 : -Lane / 2, 1, i % 3 == 0 ? 40 : -1000);
 			rockGo.tag = "forest_rock";
 			Box(rockGo, Vector3.zero, new Vector3(2, 2, 2), true);
 			var shadow = Obj("RockShadow", p.transform);

@@ -164,9 +164,9 @@ public class JobTests
 	[Fact]
 	public void Job08_EndlessRoad_HighwayForestTunnelHillAndBack()
 	{
-		var g = Run.Riding();
+		var g = Run.Riding(seed: 2);
 		var ridden = new List<string>();
-		for (float t = 0; t < 130 && !(ridden.Contains("HighWay_Down_Curve") && ridden.Last() == "Highway_Road"); t += Game.Frame)
+		for (float t = 0; t < 200 && !(ridden.Contains("HighWay_Down_Curve") && ridden.Last() == "Highway_Road"); t += Game.Frame)
 		{
 			Run.Score.poolMag.supPower = true;
 			Run.Score.poolMag.suptime = 0;
@@ -218,11 +218,15 @@ public class JobTests
 	[Fact]
 	public void Job11_PowerUps_MagnetSuperMultiplierSaveMeAndRocket()
 	{
-		var g = Run.Riding();
+		var g = Run.Riding(seed: 3);
 		var mag = Run.Score.poolMag;
-		Run.Ahead(mag.coinPoolM); g.Step();
+		var sc = Run.Scooter;
+		// the placers' timers brought forward: the next piece's placer floats both 6 m over the middle lane
+		mag.time = 26; mag.suptime = 36;
+		g.Until(() => mag.coinPoolM.Concat(mag.coinPoolS).Count(p => p.activeSelf && Vector3.Dot(p.transform.position - sc.scoodum.position, sc.transform.forward) is > 0 and < 12) == 2, 10);
+		g.Swipe("up");
+		g.Wait(0.3f);
 		Assert.True(mag.magnetPower);
-		Run.Ahead(mag.coinPoolS); g.Step();
 		Assert.True(mag.supPower);
 		Assert.True(Run.Scooter.kape.activeSelf);
 		Run.Ahead(mag.coinPoolX); g.Step();

@@ -8,19 +8,19 @@ using Xunit;
 static class Run
 {
 	// A fresh install, through the splash screen to the home menu.
-	public static Game Home()
+	public static Game Home(int seed = 1)
 	{
 		Debug.quiet = true;
-		var g = new Game();
+		var g = new Game(seed);
 		g.Wait(8.5f);
 		Assert.Equal("TheGame", g.level);
 		return g;
 	}
 
 	// Home (where `atHome` is done first), the tutorial turned off, Play, and the scooter under way.
-	public static Game Riding(System.Action<Game> atHome = null)
+	public static Game Riding(System.Action<Game> atHome = null, int seed = 1)
 	{
-		var g = Home();
+		var g = Home(seed);
 		atHome?.Invoke(g);
 		Assert.True(g.Tap("tutorialOn"));
 		g.Wait(1.5f);
