@@ -76,6 +76,17 @@ public class RuleTests
 	}
 
 	[Fact]
+	public void StartPiece_LeftBehindDuringACrash_GoesOnceTheRideIsSaved()
+	{
+		var g = Run.Riding(seed: 7);
+		g.Until(() => g.Menu == "save me", 45);
+		Assert.True(Run.Score.first.activeSelf);
+		g.Tap("Save");
+		g.Wait(1);
+		Assert.False(Run.Score.first.activeSelf);
+	}
+
+	[Fact]
 	public void HighScore_OnlyRises()
 	{
 		var g = Run.Riding();

@@ -172,7 +172,6 @@ public class AppleInstantiateFirst : MonoBehaviour
 			}
 			if (this.tagged == flag && this.target.ground.transform.root != base.transform)
 			{
-				this.tagged = false;
 				base.StartCoroutine(this.Destroy());
 			}
 		}
@@ -183,6 +182,7 @@ public class AppleInstantiateFirst : MonoBehaviour
 		yield return new WaitForSeconds((float)5);
 		if (!this.hitscript.hit)
 		{
+			this.tagged = false;
 			this.dist = Vector3.zero;
 			this.dis = 0f;
 			this.dot = 1f;
