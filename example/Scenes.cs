@@ -20,7 +20,7 @@ public static class Scenes
 	// The scooter's lanes lie 190 of its units apart: at its scale, 7.32 m, as the half curve's placer
 	// sets the two-lane forest half a lane (3.66 m) aside, and its jump then tops the fruit arcs (7 m).
 	// The curves' radius is the 190 m that scooterScr takes on a hill it enters without a curve.
-	const float Scale = 0.0385f, Lane = 7.32f, W = 1.5f * Lane, L = 100, R = 190;
+	const float Scale = 0.0385f, Lane = 190 * Scale, W = 1.5f * Lane, L = 100, R = 190;
 	static Transform hud;
 
 	// what the host reads for its status line
