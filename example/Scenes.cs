@@ -364,7 +364,9 @@ public static class Scenes
 			Obj("Child_Right", p.transform);
 			Curve(p, "HighWay_Curve_L", -1, true);
 			Curve(p, "HighWay_Curve_R", 1, true);
-			var rockGo = Obj("Rock", p.transform, 0, 1, R * 0.8f);
+			// the rock stands in the middle lane at the fork's start, met before the rider is on the fork;
+			// lanes -1 and +1 pass it
+			var rockGo = Obj("Rock", p.transform, 0, 1, 1.5f);
 			rockGo.tag = "rock";
 			Box(rockGo, Vector3.zero, new Vector3(3, 3, 3), true);
 			var sh = Add<suphalfcollide>(rockGo);

@@ -164,7 +164,8 @@ public class JobTests
 	[Fact]
 	public void Job08_EndlessRoad_HighwayForestTunnelHillAndBack()
 	{
-		var g = Run.Riding(seed: 2);
+		var g = Run.Riding();
+		g.Swipe("left"); // in a side lane, a branch of each fork, not the rock between them
 		var ridden = new List<string>();
 		for (float t = 0; t < 200 && !(ridden.Contains("HighWay_Down_Curve") && ridden.Last() == "Highway_Road"); t += Game.Frame)
 		{
@@ -189,7 +190,7 @@ public class JobTests
 	[Fact]
 	public void Job09_Traffic_ATruckStopsTheScooterAndItsWheelsTurn()
 	{
-		var g = Run.Riding();
+		var g = Run.Riding(seed: 3); // with seed 1, the first thing met in the middle lane is the fork's rock
 		var sc = Run.Scooter;
 		var wheel = Run.Score.poolV.coinPoolVehicles.First(v => v.activeSelf).transform.Find("TruckGroup/Wheel");
 		var turned = wheel.localRotation;

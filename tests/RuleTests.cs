@@ -87,6 +87,37 @@ public class RuleTests
 	}
 
 	[Fact]
+	public void ForkRock_InTheMiddleLane_CrashesOrIsSmashed_AndARoadTakesTheForksPlace()
+	{
+		// a piece that is on, not the fork, under the rider where the fork stood
+		bool InItsPlace(GameObject fork)
+		{
+			var on = Run.Scooter.ground.transform.root;
+			return on.gameObject != fork && on.gameObject.activeSelf && on.position == fork.transform.position;
+		}
+		var g = Run.Riding();
+		var sc = Run.Scooter;
+		g.Until(() => sc.colf.hit, 30);
+		var fork = sc.colf.hittruck;
+		Assert.Equal("HighWay_Half_Curve", fork.name);
+		g.Until(() => g.Menu == "save me", 10);
+		g.Tap("Save");
+		g.Until(() => InItsPlace(fork), 10);
+		Assert.False(fork.activeSelf);
+
+		g = Run.Riding();
+		sc = Run.Scooter;
+		var pm = Run.Score.poolMag;
+		var rocks = Run.Score.poolA.coinPoola.Where(p => p.name == "HighWay_Half_Curve").Select(p => p.transform.Find("Rock").GetComponent<suphalfcollide>()).ToList();
+		g.Until(() => { pm.supPower = true; pm.suptime = 0; return rocks.Any(r => r.coleffect.activeSelf); }, 45);
+		fork = rocks.First(r => r.coleffect.activeSelf).transform.root.gameObject;
+		Assert.False(fork.activeSelf);
+		Assert.False(sc.colf.hit);
+		g.Until(() => InItsPlace(fork), 2);
+		Run.NoErrors();
+	}
+
+	[Fact]
 	public void HighScore_OnlyRises()
 	{
 		var g = Run.Riding();
