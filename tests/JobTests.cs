@@ -145,7 +145,7 @@ public class JobTests
 		var g = Run.Riding();
 		var sc = Run.Scooter;
 		float start = sc.dist;
-		g.Swipe("left");
+		g.Drag(360, 400, -30, 0); // a short swipe; the jump's swipe after it still counts
 		g.Wait(0.5f);
 		Assert.Equal(-1, sc.strap);
 		Assert.Equal(-190, sc.scoodum.localPosition.x, 0);

@@ -243,6 +243,7 @@ public class scooterScr : MonoBehaviour
 				startPos = so[i].position;
 				startTimeS = Time.time;
 				couldBeSwipe = true;
+				swiped = false;
 				prevtouchtime = Time.time;
 				
 			} else if(outcomet == TouchPhase.Moved) {		
