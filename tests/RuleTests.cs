@@ -231,6 +231,24 @@ public class RuleTests
 	}
 
 	[Fact]
+	public void TunnelAndUpCurve_PutTrucksInBothLanesAndTakeAFreeFork()
+	{
+		Run.Riding();
+		var pooa = Run.Score.poolA;
+		var tunnel = Run.Piece<tunnelafterInstantiate>(pooa.coinPoola.Find(pooa.isCoinTunnelFree));
+		var lanes = new System.Collections.Generic.HashSet<int>();
+		for (int i = 0; i < 20; i++) { tunnel.gameObject.SetActive(false); tunnel.gameObject.SetActive(true); lanes.Add(tunnel.ran); }
+		Assert.Equal(new[] { -1, 0 }, lanes.OrderBy(l => l));
+		var forks = pooa.coinPoola.Where(p => p.name == "HighWay_Half_Curve").ToList();
+		forks[0].SetActive(true);
+		var at = forks[0].transform.position;
+		var up = Run.Piece<upcurveInstantiate>(pooa.coinPoola.Find(p => p.name == "HighWay_Up_Curve"));
+		up.InstantiateCoin();
+		Assert.Same(forks[1], up.coin);
+		Assert.Equal(at, forks[0].transform.position);
+	}
+
+	[Fact]
 	public void AudioSetting_SurvivesPauseAndResume()
 	{
 		var g = Run.Riding(home => { home.Tap("audioon"); home.Wait(1.1f); });

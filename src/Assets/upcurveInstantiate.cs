@@ -136,7 +136,7 @@ public class upcurveInstantiate : MonoBehaviour {
 	
 		//Coins
 		
-		coin = pooa.coinPoola[0];
+		coin = pooa.coinPoola.Find(c => c.name == "HighWay_Half_Curve" && !c.activeInHierarchy);
 		
 		
 		if(coin)
@@ -241,7 +241,7 @@ public class upcurveInstantiate : MonoBehaviour {
 			
 			vehiU.transform.position = newVPosition;
 			Quaternion vehiURotation = vehiU.transform.rotation;
-			vehiURotation.y	= newVRotation.y + 180;
+			vehiURotation.eulerAngles = new Vector3(vehiURotation.eulerAngles.x, newVRotation.eulerAngles.y + 180, vehiURotation.eulerAngles.z);
 			vehiU.transform.rotation = vehiURotation;
 		}
 		

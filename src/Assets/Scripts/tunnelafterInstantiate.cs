@@ -82,7 +82,7 @@ public class tunnelafterInstantiate : MonoBehaviour {
 	tagged = false;
 	inst = true;
 	insV = true;
-	ran = Random.Range (-1,0);
+	ran = Random.Range (-1,1);
 	a = true;
 	upcurvetime = 0;
 	}
