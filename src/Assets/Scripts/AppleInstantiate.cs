@@ -338,7 +338,7 @@ public class AppleInstantiate : MonoBehaviour
 							{
 								vehi1.SetActive(false);
 							}
-							else
+							else if (vehi1 != null)
 							{
 								vehi1.GetComponent<Truck>().played = true;
 							}
