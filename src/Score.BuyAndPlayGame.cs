@@ -7,12 +7,12 @@ public partial class score : MonoBehaviour
 {
 	public System.Collections.IEnumerator Buy()
 	{
-		return new bz(this).GetEnumerator();
+		return new BuyGenerator(this).GetEnumerator();
 	}
 
 	public System.Collections.IEnumerator playGame()
 	{
-		return new cb(this).GetEnumerator();
+		return new PlayGameGenerator(this).GetEnumerator();
 	}
 
 	public void FuRetry()
@@ -21,28 +21,28 @@ public partial class score : MonoBehaviour
 	}
 
 	[System.Serializable]
-	internal sealed partial class bz : GenericGenerator<object>
+	internal sealed partial class BuyGenerator : GenericGenerator<object>
 	{
-		internal score nh;
+		internal score owner;
 
-		public bz(score self_)
+		public BuyGenerator(score self_)
 		{
-			nh = self_;
+			owner = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<object> GetEnumerator()
 		{
-			return new ca(nh);
+			return new BuyEnumerator(owner);
 		}
 
 		[System.Serializable]
-		internal sealed partial class ca : GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
+		internal sealed partial class BuyEnumerator : GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
 		{
-			internal score nh;
+			internal score owner;
 
-			public ca(score self_)
+			public BuyEnumerator(score self_)
 			{
-				nh = self_;
+				owner = self_;
 			}
 
 			public override bool MoveNext()
@@ -52,81 +52,81 @@ public partial class score : MonoBehaviour
 					case 1:
 						return false;
 					case 2:
-						nh.homeplayed = true;
+						owner.homeplayed = true;
 						break;
 					default:
-						nh.creditsoff();
-						if (nh.buys == true)
+						owner.creditsoff();
+						if (owner.buys == true)
 						{
-							nh.buysallu.animation.Play("homeReverse");
-							nh.buys = false;
+							owner.buysallu.animation.Play("homeReverse");
+							owner.buys = false;
 						}
-						if (nh.buyr == true)
+						if (owner.buyr == true)
 						{
-							nh.buyrajni.animation.Play("homeReverse");
-							nh.buyr = false;
+							owner.buyrajni.animation.Play("homeReverse");
+							owner.buyr = false;
 						}
-						if (nh.buym == true)
+						if (owner.buym == true)
 						{
-							nh.buymonkey.animation.Play("homeReverse");
-							nh.buym = false;
+							owner.buymonkey.animation.Play("homeReverse");
+							owner.buym = false;
 						}
-						if (!nh.home.gameObject.active)
+						if (!owner.home.gameObject.active)
 						{
-							nh.home.gameObject.active = true;
+							owner.home.gameObject.active = true;
 						}
-						if (!nh.homeplayed)
+						if (!owner.homeplayed)
 						{
-							nh.home.animation.Play("retry");
+							owner.home.animation.Play("retry");
 							return YieldDefault(2);
 						}
 						break;
 				}
-				if (nh.settingsplayed == true)
+				if (owner.settingsplayed == true)
 				{
-					nh.settings.animation.Play("settings");
-					nh.settingsplayed = false;
+					owner.settings.animation.Play("settings");
+					owner.settingsplayed = false;
 				}
-				nh.scortoupgrade = true;
-				nh.uiControl.savebool = true;
-				if (nh.homescreenplayed == true)
+				owner.scortoupgrade = true;
+				owner.uiControl.savebool = true;
+				if (owner.homescreenplayed == true)
 				{
-					nh.homeScreen.animation.Play("BlackScreenLeft");
-					nh.homescreenplayed = false;
-					nh.time = 0;
-					nh.hometime = 0;
-					nh.menudis = 1;
-					nh.menudish = 1;
+					owner.homeScreen.animation.Play("BlackScreenLeft");
+					owner.homescreenplayed = false;
+					owner.time = 0;
+					owner.hometime = 0;
+					owner.menudis = 1;
+					owner.menudish = 1;
 				}
-				if (!nh.blackScreen.gameObject.active)
+				if (!owner.blackScreen.gameObject.active)
 				{
-					nh.blackScreen.gameObject.active = true;
+					owner.blackScreen.gameObject.active = true;
 				}
-				if (!nh.blackscreenplayed)
+				if (!owner.blackscreenplayed)
 				{
-					nh.blackScreen.animation.Play("BlackScreenFront");
-					nh.blackscreenplayed = true;
+					owner.blackScreen.animation.Play("BlackScreenFront");
+					owner.blackscreenplayed = true;
 				}
-				nh.begin = false;
-				nh.black = true;
-				nh.menudis = 1;
-				nh.menudish = 1;
-				if (!nh.upgradeplayed)
+				owner.begin = false;
+				owner.black = true;
+				owner.menudis = 1;
+				owner.menudish = 1;
+				if (!owner.upgradeplayed)
 				{
-					nh.upgrade.gameObject.active = true;
-					nh.upgrade.animation.Play("upgradePower");
-					nh.upgradeplayed = true;
+					owner.upgrade.gameObject.active = true;
+					owner.upgrade.animation.Play("upgradePower");
+					owner.upgradeplayed = true;
 				}
-				if (nh.faceplayed == true)
+				if (owner.faceplayed == true)
 				{
-					nh.facefriend.animation.Play("facefriendReverse");
-					nh.faceplayed = false;
+					owner.facefriend.animation.Play("facefriendReverse");
+					owner.faceplayed = false;
 				}
-				nh.pomenu = false;
-				nh.gemsscore.gameObject.active = true;
-				nh.menuDown = 1;
-				nh.homemenu = false;
-				nh.homeB = false;
+				owner.pomenu = false;
+				owner.gemsscore.gameObject.active = true;
+				owner.menuDown = 1;
+				owner.homemenu = false;
+				owner.homeB = false;
 				YieldDefault(1);
 				return false;
 			}
@@ -134,22 +134,22 @@ public partial class score : MonoBehaviour
 	}
 
 	[System.Serializable]
-	internal sealed class cb : GenericGenerator<WaitForSeconds>
+	internal sealed class PlayGameGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal score owner;
 
-		public cb(score self_)
+		public PlayGameGenerator(score self_)
 		{
 			owner = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new cc(owner);
+			return new PlayGameEnumerator(owner);
 		}
 
 		[System.Serializable]
-		internal sealed class cc : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class PlayGameEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal GameObject coinAOn;
 
@@ -249,7 +249,7 @@ public partial class score : MonoBehaviour
 
 			internal score owner;
 
-			public cc(score self_)
+			public PlayGameEnumerator(score self_)
 			{
 				owner = self_;
 			}
@@ -385,8 +385,8 @@ public partial class score : MonoBehaviour
 					coinAOffIterator = UnityRuntimeServices.GetEnumerator(owner.poolA.coinPoola);
 					while (coinAOffIterator.MoveNext())
 					{
-						object current3 = coinAOffIterator.Current;
-						coinAOff = (GameObject)(current3 is GameObject ? current3 : RuntimeServices.Coerce(current3, typeof(GameObject)));
+						object current = coinAOffIterator.Current;
+						coinAOff = (GameObject)(current is GameObject ? current : RuntimeServices.Coerce(current, typeof(GameObject)));
 						coinAOff.SetActive(false);
 						UnityRuntimeServices.Update(coinAOffIterator, (object)coinAOff);
 					}
@@ -397,16 +397,16 @@ public partial class score : MonoBehaviour
 					hillOnIterator = UnityRuntimeServices.GetEnumerator(owner.poolH.coinPoolb);
 					while (hillOnIterator.MoveNext())
 					{
-						object current4 = hillOnIterator.Current;
-						hillOn = (GameObject)(current4 is GameObject ? current4 : RuntimeServices.Coerce(current4, typeof(GameObject)));
+						object current = hillOnIterator.Current;
+						hillOn = (GameObject)(current is GameObject ? current : RuntimeServices.Coerce(current, typeof(GameObject)));
 						hillOn.SetActive(true);
 						UnityRuntimeServices.Update(hillOnIterator, (object)hillOn);
 					}
 					hillOffIterator = UnityRuntimeServices.GetEnumerator(owner.poolH.coinPoolb);
 					while (hillOffIterator.MoveNext())
 					{
-						object current6 = hillOffIterator.Current;
-						hillOff = (GameObject)(current6 is GameObject ? current6 : RuntimeServices.Coerce(current6, typeof(GameObject)));
+						object current = hillOffIterator.Current;
+						hillOff = (GameObject)(current is GameObject ? current : RuntimeServices.Coerce(current, typeof(GameObject)));
 						hillOff.SetActive(false);
 						UnityRuntimeServices.Update(hillOffIterator, (object)hillOff);
 					}
@@ -418,8 +418,8 @@ public partial class score : MonoBehaviour
 					vehicleOnIterator = UnityRuntimeServices.GetEnumerator(owner.poolV.coinPoolVehicles);
 					while (vehicleOnIterator.MoveNext())
 					{
-						object current8 = vehicleOnIterator.Current;
-						vehicleOn = (GameObject)(current8 is GameObject ? current8 : RuntimeServices.Coerce(current8, typeof(GameObject)));
+						object current = vehicleOnIterator.Current;
+						vehicleOn = (GameObject)(current is GameObject ? current : RuntimeServices.Coerce(current, typeof(GameObject)));
 						vehicleOn.SetActive(true);
 						UnityRuntimeServices.Update(vehicleOnIterator, (object)vehicleOn);
 					}
@@ -430,8 +430,8 @@ public partial class score : MonoBehaviour
 					vehicleOffIterator = UnityRuntimeServices.GetEnumerator(owner.poolV.coinPoolVehicles);
 					while (vehicleOffIterator.MoveNext())
 					{
-						object current10 = vehicleOffIterator.Current;
-						vehicleOff = (GameObject)(current10 is GameObject ? current10 : RuntimeServices.Coerce(current10, typeof(GameObject)));
+						object current = vehicleOffIterator.Current;
+						vehicleOff = (GameObject)(current is GameObject ? current : RuntimeServices.Coerce(current, typeof(GameObject)));
 						vehicleOff.SetActive(false);
 						UnityRuntimeServices.Update(vehicleOffIterator, (object)vehicleOff);
 					}
@@ -442,8 +442,8 @@ public partial class score : MonoBehaviour
 					hillDOnIterator = UnityRuntimeServices.GetEnumerator(owner.poolHD.coinPoolb);
 					while (hillDOnIterator.MoveNext())
 					{
-						object current12 = hillDOnIterator.Current;
-						hillDOn = (GameObject)(current12 is GameObject ? current12 : RuntimeServices.Coerce(current12, typeof(GameObject)));
+						object current = hillDOnIterator.Current;
+						hillDOn = (GameObject)(current is GameObject ? current : RuntimeServices.Coerce(current, typeof(GameObject)));
 						hillDOn.SetActive(true);
 						UnityRuntimeServices.Update(hillDOnIterator, (object)hillDOn);
 					}
@@ -452,8 +452,8 @@ public partial class score : MonoBehaviour
 					hillDOffIterator = UnityRuntimeServices.GetEnumerator(owner.poolHD.coinPoolb);
 					while (hillDOffIterator.MoveNext())
 					{
-						object current14 = hillDOffIterator.Current;
-						hillDOff = (GameObject)(current14 is GameObject ? current14 : RuntimeServices.Coerce(current14, typeof(GameObject)));
+						object current = hillDOffIterator.Current;
+						hillDOff = (GameObject)(current is GameObject ? current : RuntimeServices.Coerce(current, typeof(GameObject)));
 						hillDOff.SetActive(false);
 						UnityRuntimeServices.Update(hillDOffIterator, (object)hillDOff);
 					}
@@ -463,32 +463,32 @@ public partial class score : MonoBehaviour
 					fruitMOnIterator = UnityRuntimeServices.GetEnumerator(owner.poolM.fruitpool);
 					while (fruitMOnIterator.MoveNext())
 					{
-						object current16 = fruitMOnIterator.Current;
-						fruitMOn = (GameObject)(current16 is GameObject ? current16 : RuntimeServices.Coerce(current16, typeof(GameObject)));
+						object current = fruitMOnIterator.Current;
+						fruitMOn = (GameObject)(current is GameObject ? current : RuntimeServices.Coerce(current, typeof(GameObject)));
 						fruitMOn.SetActive(true);
 						UnityRuntimeServices.Update(fruitMOnIterator, (object)fruitMOn);
 					}
 					fruitOOnIterator = UnityRuntimeServices.GetEnumerator(owner.poolO.fruitpool);
 					while (fruitOOnIterator.MoveNext())
 					{
-						object current17 = fruitOOnIterator.Current;
-						fruitOOn = (GameObject)(current17 is GameObject ? current17 : RuntimeServices.Coerce(current17, typeof(GameObject)));
+						object current = fruitOOnIterator.Current;
+						fruitOOn = (GameObject)(current is GameObject ? current : RuntimeServices.Coerce(current, typeof(GameObject)));
 						fruitOOn.SetActive(true);
 						UnityRuntimeServices.Update(fruitOOnIterator, (object)fruitOOn);
 					}
 					fruitApOnIterator = UnityRuntimeServices.GetEnumerator(owner.poolAp.fruitpool);
 					while (fruitApOnIterator.MoveNext())
 					{
-						object current18 = fruitApOnIterator.Current;
-						fruitApOn = (GameObject)(current18 is GameObject ? current18 : RuntimeServices.Coerce(current18, typeof(GameObject)));
+						object current = fruitApOnIterator.Current;
+						fruitApOn = (GameObject)(current is GameObject ? current : RuntimeServices.Coerce(current, typeof(GameObject)));
 						fruitApOn.SetActive(true);
 						UnityRuntimeServices.Update(fruitApOnIterator, (object)fruitApOn);
 					}
 					coinSOnIterator = UnityRuntimeServices.GetEnumerator(owner.poolMag.coinPoolS);
 					while (coinSOnIterator.MoveNext())
 					{
-						object current19 = coinSOnIterator.Current;
-						coinSOn = (GameObject)(current19 is GameObject ? current19 : RuntimeServices.Coerce(current19, typeof(GameObject)));
+						object current = coinSOnIterator.Current;
+						coinSOn = (GameObject)(current is GameObject ? current : RuntimeServices.Coerce(current, typeof(GameObject)));
 						coinSOn.SetActive(true);
 						UnityRuntimeServices.Update(coinSOnIterator, (object)coinSOn);
 					}
@@ -499,8 +499,8 @@ public partial class score : MonoBehaviour
 					coinFOnIterator = UnityRuntimeServices.GetEnumerator(owner.poolF.coinPoolf);
 					while (coinFOnIterator.MoveNext())
 					{
-						object current21 = coinFOnIterator.Current;
-						coinFOn = (GameObject)(current21 is GameObject ? current21 : RuntimeServices.Coerce(current21, typeof(GameObject)));
+						object current = coinFOnIterator.Current;
+						coinFOn = (GameObject)(current is GameObject ? current : RuntimeServices.Coerce(current, typeof(GameObject)));
 						coinFOn.SetActive(true);
 						UnityRuntimeServices.Update(coinFOnIterator, (object)coinFOn);
 					}
@@ -511,8 +511,8 @@ public partial class score : MonoBehaviour
 					coinFOffIterator = UnityRuntimeServices.GetEnumerator(owner.poolF.coinPoolf);
 					while (coinFOffIterator.MoveNext())
 					{
-						object current23 = coinFOffIterator.Current;
-						coinFOff = (GameObject)(current23 is GameObject ? current23 : RuntimeServices.Coerce(current23, typeof(GameObject)));
+						object current = coinFOffIterator.Current;
+						coinFOff = (GameObject)(current is GameObject ? current : RuntimeServices.Coerce(current, typeof(GameObject)));
 						coinFOff.SetActive(false);
 						UnityRuntimeServices.Update(coinFOffIterator, (object)coinFOff);
 					}
@@ -524,8 +524,8 @@ public partial class score : MonoBehaviour
 					coinMOnIterator = UnityRuntimeServices.GetEnumerator(owner.poolMag.coinPoolM);
 					while (coinMOnIterator.MoveNext())
 					{
-						object current24 = coinMOnIterator.Current;
-						coinMOn = (GameObject)(current24 is GameObject ? current24 : RuntimeServices.Coerce(current24, typeof(GameObject)));
+						object current = coinMOnIterator.Current;
+						coinMOn = (GameObject)(current is GameObject ? current : RuntimeServices.Coerce(current, typeof(GameObject)));
 						coinMOn.SetActive(true);
 						UnityRuntimeServices.Update(coinMOnIterator, (object)coinMOn);
 					}
@@ -536,8 +536,8 @@ public partial class score : MonoBehaviour
 					coinMOffIterator = UnityRuntimeServices.GetEnumerator(owner.poolMag.coinPoolM);
 					while (coinMOffIterator.MoveNext())
 					{
-						object current25 = coinMOffIterator.Current;
-						coinMOff = (GameObject)(current25 is GameObject ? current25 : RuntimeServices.Coerce(current25, typeof(GameObject)));
+						object current = coinMOffIterator.Current;
+						coinMOff = (GameObject)(current is GameObject ? current : RuntimeServices.Coerce(current, typeof(GameObject)));
 						coinMOff.SetActive(false);
 						UnityRuntimeServices.Update(coinMOffIterator, (object)coinMOff);
 					}
@@ -548,8 +548,8 @@ public partial class score : MonoBehaviour
 					coinXOnIterator = UnityRuntimeServices.GetEnumerator(owner.poolMag.coinPoolX);
 					while (coinXOnIterator.MoveNext())
 					{
-						object current26 = coinXOnIterator.Current;
-						coinXOn = (GameObject)(current26 is GameObject ? current26 : RuntimeServices.Coerce(current26, typeof(GameObject)));
+						object current = coinXOnIterator.Current;
+						coinXOn = (GameObject)(current is GameObject ? current : RuntimeServices.Coerce(current, typeof(GameObject)));
 						coinXOn.SetActive(true);
 						UnityRuntimeServices.Update(coinXOnIterator, (object)coinXOn);
 					}
@@ -560,8 +560,8 @@ public partial class score : MonoBehaviour
 					coinXOffIterator = UnityRuntimeServices.GetEnumerator(owner.poolMag.coinPoolX);
 					while (coinXOffIterator.MoveNext())
 					{
-						object current27 = coinXOffIterator.Current;
-						coinXOff = (GameObject)(current27 is GameObject ? current27 : RuntimeServices.Coerce(current27, typeof(GameObject)));
+						object current = coinXOffIterator.Current;
+						coinXOff = (GameObject)(current is GameObject ? current : RuntimeServices.Coerce(current, typeof(GameObject)));
 						coinXOff.SetActive(false);
 						UnityRuntimeServices.Update(coinXOffIterator, (object)coinXOff);
 					}
@@ -572,8 +572,8 @@ public partial class score : MonoBehaviour
 					coinSOnAgainIterator = UnityRuntimeServices.GetEnumerator(owner.poolMag.coinPoolS);
 					while (coinSOnAgainIterator.MoveNext())
 					{
-						object current28 = coinSOnAgainIterator.Current;
-						coinSOnAgain = (GameObject)(current28 is GameObject ? current28 : RuntimeServices.Coerce(current28, typeof(GameObject)));
+						object current = coinSOnAgainIterator.Current;
+						coinSOnAgain = (GameObject)(current is GameObject ? current : RuntimeServices.Coerce(current, typeof(GameObject)));
 						coinSOnAgain.SetActive(true);
 						UnityRuntimeServices.Update(coinSOnAgainIterator, (object)coinSOnAgain);
 					}
@@ -584,40 +584,40 @@ public partial class score : MonoBehaviour
 					coinSOffIterator = UnityRuntimeServices.GetEnumerator(owner.poolMag.coinPoolS);
 					while (coinSOffIterator.MoveNext())
 					{
-						object current29 = coinSOffIterator.Current;
-						coinSOff = (GameObject)(current29 is GameObject ? current29 : RuntimeServices.Coerce(current29, typeof(GameObject)));
+						object current = coinSOffIterator.Current;
+						coinSOff = (GameObject)(current is GameObject ? current : RuntimeServices.Coerce(current, typeof(GameObject)));
 						coinSOff.SetActive(false);
 						UnityRuntimeServices.Update(coinSOffIterator, (object)coinSOff);
 					}
 					fruitMOffIterator = UnityRuntimeServices.GetEnumerator(owner.poolM.fruitpool);
 					while (fruitMOffIterator.MoveNext())
 					{
-						object current31 = fruitMOffIterator.Current;
-						fruitMOff = (GameObject)(current31 is GameObject ? current31 : RuntimeServices.Coerce(current31, typeof(GameObject)));
+						object current = fruitMOffIterator.Current;
+						fruitMOff = (GameObject)(current is GameObject ? current : RuntimeServices.Coerce(current, typeof(GameObject)));
 						fruitMOff.SetActive(false);
 						UnityRuntimeServices.Update(fruitMOffIterator, (object)fruitMOff);
 					}
 					fruitOOffIterator = UnityRuntimeServices.GetEnumerator(owner.poolO.fruitpool);
 					while (fruitOOffIterator.MoveNext())
 					{
-						object current33 = fruitOOffIterator.Current;
-						fruitOOff = (GameObject)(current33 is GameObject ? current33 : RuntimeServices.Coerce(current33, typeof(GameObject)));
+						object current = fruitOOffIterator.Current;
+						fruitOOff = (GameObject)(current is GameObject ? current : RuntimeServices.Coerce(current, typeof(GameObject)));
 						fruitOOff.SetActive(false);
 						UnityRuntimeServices.Update(fruitOOffIterator, (object)fruitOOff);
 					}
 					fruitApOffIterator = UnityRuntimeServices.GetEnumerator(owner.poolAp.fruitpool);
 					while (fruitApOffIterator.MoveNext())
 					{
-						object current35 = fruitApOffIterator.Current;
-						fruitApOff = (GameObject)(current35 is GameObject ? current35 : RuntimeServices.Coerce(current35, typeof(GameObject)));
+						object current = fruitApOffIterator.Current;
+						fruitApOff = (GameObject)(current is GameObject ? current : RuntimeServices.Coerce(current, typeof(GameObject)));
 						fruitApOff.SetActive(false);
 						UnityRuntimeServices.Update(fruitApOffIterator, (object)fruitApOff);
 					}
 					coinSOffAgainIterator = UnityRuntimeServices.GetEnumerator(owner.poolMag.coinPoolS);
 					while (coinSOffAgainIterator.MoveNext())
 					{
-						object current36 = coinSOffAgainIterator.Current;
-						coinSOffAgain = (GameObject)(current36 is GameObject ? current36 : RuntimeServices.Coerce(current36, typeof(GameObject)));
+						object current = coinSOffAgainIterator.Current;
+						coinSOffAgain = (GameObject)(current is GameObject ? current : RuntimeServices.Coerce(current, typeof(GameObject)));
 						coinSOffAgain.SetActive(false);
 						UnityRuntimeServices.Update(coinSOffAgainIterator, (object)coinSOffAgain);
 					}
@@ -660,28 +660,28 @@ public partial class score : MonoBehaviour
 	}
 
 	[System.Serializable]
-	internal sealed partial class cd : GenericGenerator<WaitForSeconds>
+	internal sealed partial class UpgradePowerGenerator : GenericGenerator<WaitForSeconds>
 	{
-		internal score pj;
+		internal score owner;
 
-		public cd(score self_)
+		public UpgradePowerGenerator(score self_)
 		{
-			pj = self_;
+			owner = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new ce(pj);
+			return new UpgradePowerEnumerator(owner);
 		}
 
 		[System.Serializable]
-		internal sealed partial class ce : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class UpgradePowerEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
-			internal score pk;
+			internal score owner;
 
-			public ce(score self_)
+			public UpgradePowerEnumerator(score self_)
 			{
-				pk = self_;
+				owner = self_;
 			}
 		}
 	}

@@ -6,9 +6,9 @@ using UnityScript.Lang;
 
 public partial class score : UnityEngine.MonoBehaviour
 {
-    internal sealed partial class cd : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed partial class UpgradePowerGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
-        internal sealed partial class ce : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class UpgradePowerEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
             public override bool MoveNext()
             {
@@ -16,64 +16,64 @@ public partial class score : UnityEngine.MonoBehaviour
                 {
                     default:
                     {
-                        pk.creditsoff();
-                        pk.buymenu = false;
-                        pk.black = true;
-                        pk.scorerD.GameOver = false;
-                        pk.gemsscore.gameObject.active = true;
-                        pk.homemenu = false;
-                        pk.time = 0;
-                        if (pk.faceplayed == true)
+                        owner.creditsoff();
+                        owner.buymenu = false;
+                        owner.black = true;
+                        owner.scorerD.GameOver = false;
+                        owner.gemsscore.gameObject.active = true;
+                        owner.homemenu = false;
+                        owner.time = 0;
+                        if (owner.faceplayed == true)
                         {
-                            pk.facefriend.animation.Play("facefriendReverse");
-                            pk.faceplayed = false;
+                            owner.facefriend.animation.Play("facefriendReverse");
+                            owner.faceplayed = false;
                         }
-                        if (pk.buys)
+                        if (owner.buys)
                         {
-                            pk.buysallu.animation.Play("homeReverse");
-                            pk.buys = false;
+                            owner.buysallu.animation.Play("homeReverse");
+                            owner.buys = false;
                         }
-                        if (pk.buyr)
+                        if (owner.buyr)
                         {
-                            pk.buyrajni.animation.Play("homeReverse");
-                            pk.buyr = false;
+                            owner.buyrajni.animation.Play("homeReverse");
+                            owner.buyr = false;
                         }
-                        if (pk.buym)
+                        if (owner.buym)
                         {
-                            pk.buymonkey.animation.Play("homeReverse");
-                            pk.buym = false;
+                            owner.buymonkey.animation.Play("homeReverse");
+                            owner.buym = false;
                         }
-                        if (pk.homescreenplayed == true)
+                        if (owner.homescreenplayed == true)
                         {
-                            pk.homeScreen.animation.Play("BlackScreenLeft");
-                            pk.homescreenplayed = false;
-                            pk.hometime = 0;
-                            pk.menudis = 1;
-                            pk.menudish = 1;
+                            owner.homeScreen.animation.Play("BlackScreenLeft");
+                            owner.homescreenplayed = false;
+                            owner.hometime = 0;
+                            owner.menudis = 1;
+                            owner.menudish = 1;
                         }
-                        pk.upgradeplayed = false;
-                        pk.upgrade.animation.Play("UpgradepowerReverse");
-                        if (pk.settingsplayed == true)
+                        owner.upgradeplayed = false;
+                        owner.upgrade.animation.Play("UpgradepowerReverse");
+                        if (owner.settingsplayed == true)
                         {
-                            pk.settings.animation.Play("settings");
-                            pk.settingsplayed = false;
+                            owner.settings.animation.Play("settings");
+                            owner.settingsplayed = false;
                         }
-                        pk.blackScreen.gameObject.active = true;
-                        if (!pk.blackscreenplayed)
+                        owner.blackScreen.gameObject.active = true;
+                        if (!owner.blackscreenplayed)
                         {
-                            pk.blackScreen.animation.Play("BlackScreenFront");
-                            pk.blackscreenplayed = true;
+                            owner.blackScreen.animation.Play("BlackScreenFront");
+                            owner.blackscreenplayed = true;
                         }
                         else
-                            pk.scortoupgrade = false;
-                        pk.pomenu = true;
-                        if (!pk.home.gameObject.active)
-                            pk.home.gameObject.active = true;
-                        pk.pobutt = true;
-                        pk.begin = true;
-                        if (!pk.homeplayed)
+                            owner.scortoupgrade = false;
+                        owner.pomenu = true;
+                        if (!owner.home.gameObject.active)
+                            owner.home.gameObject.active = true;
+                        owner.pobutt = true;
+                        owner.begin = true;
+                        if (!owner.homeplayed)
                         {
-                            pk.home.animation.Play("retry");
+                            owner.home.animation.Play("retry");
                             return YieldDefault(2);
                         }
                         break;
@@ -81,13 +81,13 @@ public partial class score : UnityEngine.MonoBehaviour
 
                     case 2:
                     {
-                        pk.homeplayed = true;
+                        owner.homeplayed = true;
                         break;
                     }
 
                     case 3:
                     {
-                        pk.homeB = false;
+                        owner.homeB = false;
                         YieldDefault(1);
                         return false;
                     }
@@ -102,14 +102,14 @@ public partial class score : UnityEngine.MonoBehaviour
         }
     }
     [Serializable]
-    internal sealed class cf : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class FacefriendPowerGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         [Serializable]
-        internal sealed class cg : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed class FacefriendPowerEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
             internal score self_;
             
-            public cg(score self_)
+            public FacefriendPowerEnumerator(score self_)
             {
                 this.self_ = self_;
             }
@@ -207,49 +207,49 @@ public partial class score : UnityEngine.MonoBehaviour
         
         internal score self_;
         
-        public cf(score self_)
+        public FacefriendPowerGenerator(score self_)
         {
             this.self_ = self_;
         }
         
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new cf.cg(self_);
+            return new FacefriendPowerGenerator.FacefriendPowerEnumerator(self_);
         }
     }
     [Serializable]
-    internal sealed class ch : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class HomeGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         [Serializable]
-        internal sealed class ci : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed class HomeEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
-            internal UnityEngine.GameObject _L40_38_380557;
-            internal System.Collections.IEnumerator _L41_23_41126;
-            internal UnityEngine.GameObject _L42_38_42151;
-            internal System.Collections.IEnumerator _L43_23_432700;
-            internal UnityEngine.GameObject _L44_38_44294;
-            internal System.Collections.IEnumerator _L45_23_45323;
-            internal UnityEngine.GameObject _L46_37_46380;
-            internal System.Collections.IEnumerator _L47_22_47423;
-            internal UnityEngine.GameObject _L48_38_481918;
-            internal System.Collections.IEnumerator _L49_23_491967;
-            internal UnityEngine.GameObject _L29_40_292066;
-            internal System.Collections.IEnumerator _L30_25_302110;
-            internal UnityEngine.GameObject _L36_36_362149;
-            internal System.Collections.IEnumerator _L37_21_372197;
-            internal UnityEngine.GameObject _L31_40_312246;
-            internal System.Collections.IEnumerator _L32_25_322300;
-            internal UnityEngine.GameObject _L33_38_332343;
-            internal System.Collections.IEnumerator _L34_23_342392;
-            internal UnityEngine.GameObject _L35_36_352433;
-            internal System.Collections.IEnumerator _L36_21_362481;
-            internal UnityEngine.GameObject _L50_38_502606;
-            internal System.Collections.IEnumerator _L51_23_512655;
-            internal UnityEngine.GameObject _L52_41_522698;
-            internal System.Collections.IEnumerator _L53_26_532751;
+            internal UnityEngine.GameObject coinA;
+            internal System.Collections.IEnumerator coinAIterator;
+            internal UnityEngine.GameObject hill;
+            internal System.Collections.IEnumerator hillIterator;
+            internal UnityEngine.GameObject vehicle;
+            internal System.Collections.IEnumerator vehicleIterator;
+            internal UnityEngine.GameObject hillD;
+            internal System.Collections.IEnumerator hillDIterator;
+            internal UnityEngine.GameObject fruitM;
+            internal System.Collections.IEnumerator fruitMIterator;
+            internal UnityEngine.GameObject fruitO;
+            internal System.Collections.IEnumerator fruitOIterator;
+            internal UnityEngine.GameObject fruitAp;
+            internal System.Collections.IEnumerator fruitApIterator;
+            internal UnityEngine.GameObject coinF;
+            internal System.Collections.IEnumerator coinFIterator;
+            internal UnityEngine.GameObject coinM;
+            internal System.Collections.IEnumerator coinMIterator;
+            internal UnityEngine.GameObject coinS;
+            internal System.Collections.IEnumerator coinSIterator;
+            internal UnityEngine.GameObject coinX;
+            internal System.Collections.IEnumerator coinXIterator;
+            internal UnityEngine.GameObject coinSAgain;
+            internal System.Collections.IEnumerator coinSAgainIterator;
             internal score self_;
             
-            public ci(score self_)
+            public HomeEnumerator(score self_)
             {
                 this.self_ = self_;
             }
@@ -361,127 +361,115 @@ public partial class score : UnityEngine.MonoBehaviour
                     case 9:
                     {
                         {
-                            System.Collections.IEnumerator iterator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(self_.poolA.coinPoola);
-                            _L41_23_41126 = iterator;
-                            while (iterator.MoveNext())
+                            coinAIterator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(self_.poolA.coinPoola);
+                            while (coinAIterator.MoveNext())
                             {
-                                _L40_38_380557 = ((UnityEngine.GameObject)RuntimeServices.Coerce(iterator.Current, typeof(UnityEngine.GameObject)));
-                                _L40_38_380557.SetActive(false);
-                                UnityScript.Lang.UnityRuntimeServices.Update(iterator, _L40_38_380557);
+                                coinA = ((UnityEngine.GameObject)RuntimeServices.Coerce(coinAIterator.Current, typeof(UnityEngine.GameObject)));
+                                coinA.SetActive(false);
+                                UnityScript.Lang.UnityRuntimeServices.Update(coinAIterator, coinA);
                             }
                         }
                         self_.poolA.count = 0;
                         {
-                            System.Collections.IEnumerator iterator2 = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(self_.poolH.coinPoolb);
-                            _L43_23_432700 = iterator2;
-                            while (iterator2.MoveNext())
+                            hillIterator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(self_.poolH.coinPoolb);
+                            while (hillIterator.MoveNext())
                             {
-                                _L42_38_42151 = ((UnityEngine.GameObject)RuntimeServices.Coerce(iterator2.Current, typeof(UnityEngine.GameObject)));
-                                _L42_38_42151.SetActive(false);
-                                UnityScript.Lang.UnityRuntimeServices.Update(iterator2, _L42_38_42151);
+                                hill = ((UnityEngine.GameObject)RuntimeServices.Coerce(hillIterator.Current, typeof(UnityEngine.GameObject)));
+                                hill.SetActive(false);
+                                UnityScript.Lang.UnityRuntimeServices.Update(hillIterator, hill);
                             }
                         }
                         self_.poolH.counthill = 0;
                         {
-                            System.Collections.IEnumerator iterator3 = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(self_.poolV.coinPoolVehicles);
-                            _L45_23_45323 = iterator3;
-                            while (iterator3.MoveNext())
+                            vehicleIterator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(self_.poolV.coinPoolVehicles);
+                            while (vehicleIterator.MoveNext())
                             {
-                                _L44_38_44294 = ((UnityEngine.GameObject)RuntimeServices.Coerce(iterator3.Current, typeof(UnityEngine.GameObject)));
-                                _L44_38_44294.SetActive(false);
-                                UnityScript.Lang.UnityRuntimeServices.Update(iterator3, _L44_38_44294);
+                                vehicle = ((UnityEngine.GameObject)RuntimeServices.Coerce(vehicleIterator.Current, typeof(UnityEngine.GameObject)));
+                                vehicle.SetActive(false);
+                                UnityScript.Lang.UnityRuntimeServices.Update(vehicleIterator, vehicle);
                             }
                         }
                         self_.poolHD.counthill = 0;
                         {
-                            System.Collections.IEnumerator iterator4 = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(self_.poolHD.coinPoolb);
-                            _L47_22_47423 = iterator4;
-                            while (iterator4.MoveNext())
+                            hillDIterator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(self_.poolHD.coinPoolb);
+                            while (hillDIterator.MoveNext())
                             {
-                                _L46_37_46380 = ((UnityEngine.GameObject)RuntimeServices.Coerce(iterator4.Current, typeof(UnityEngine.GameObject)));
-                                _L46_37_46380.SetActive(false);
-                                UnityScript.Lang.UnityRuntimeServices.Update(iterator4, _L46_37_46380);
+                                hillD = ((UnityEngine.GameObject)RuntimeServices.Coerce(hillDIterator.Current, typeof(UnityEngine.GameObject)));
+                                hillD.SetActive(false);
+                                UnityScript.Lang.UnityRuntimeServices.Update(hillDIterator, hillD);
                             }
                         }
                         {
-                            System.Collections.IEnumerator iterator5 = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(self_.poolM.fruitpool);
-                            _L49_23_491967 = iterator5;
-                            while (iterator5.MoveNext())
+                            fruitMIterator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(self_.poolM.fruitpool);
+                            while (fruitMIterator.MoveNext())
                             {
-                                _L48_38_481918 = ((UnityEngine.GameObject)RuntimeServices.Coerce(iterator5.Current, typeof(UnityEngine.GameObject)));
-                                _L48_38_481918.SetActive(false);
-                                UnityScript.Lang.UnityRuntimeServices.Update(iterator5, _L48_38_481918);
+                                fruitM = ((UnityEngine.GameObject)RuntimeServices.Coerce(fruitMIterator.Current, typeof(UnityEngine.GameObject)));
+                                fruitM.SetActive(false);
+                                UnityScript.Lang.UnityRuntimeServices.Update(fruitMIterator, fruitM);
                             }
                         }
                         {
-                            System.Collections.IEnumerator iterator6 = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(self_.poolO.fruitpool);
-                            _L30_25_302110 = iterator6;
-                            while (iterator6.MoveNext())
+                            fruitOIterator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(self_.poolO.fruitpool);
+                            while (fruitOIterator.MoveNext())
                             {
-                                _L29_40_292066 = ((UnityEngine.GameObject)RuntimeServices.Coerce(iterator6.Current, typeof(UnityEngine.GameObject)));
-                                _L29_40_292066.SetActive(false);
-                                UnityScript.Lang.UnityRuntimeServices.Update(iterator6, _L29_40_292066);
+                                fruitO = ((UnityEngine.GameObject)RuntimeServices.Coerce(fruitOIterator.Current, typeof(UnityEngine.GameObject)));
+                                fruitO.SetActive(false);
+                                UnityScript.Lang.UnityRuntimeServices.Update(fruitOIterator, fruitO);
                             }
                         }
                         {
-                            System.Collections.IEnumerator iterator7 = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(self_.poolAp.fruitpool);
-                            _L37_21_372197 = iterator7;
-                            while (iterator7.MoveNext())
+                            fruitApIterator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(self_.poolAp.fruitpool);
+                            while (fruitApIterator.MoveNext())
                             {
-                                _L36_36_362149 = ((UnityEngine.GameObject)RuntimeServices.Coerce(iterator7.Current, typeof(UnityEngine.GameObject)));
-                                _L36_36_362149.SetActive(false);
-                                UnityScript.Lang.UnityRuntimeServices.Update(iterator7, _L36_36_362149);
+                                fruitAp = ((UnityEngine.GameObject)RuntimeServices.Coerce(fruitApIterator.Current, typeof(UnityEngine.GameObject)));
+                                fruitAp.SetActive(false);
+                                UnityScript.Lang.UnityRuntimeServices.Update(fruitApIterator, fruitAp);
                             }
                         }
                         {
-                            System.Collections.IEnumerator iterator8 = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(self_.poolF.coinPoolf);
-                            _L32_25_322300 = iterator8;
-                            while (iterator8.MoveNext())
+                            coinFIterator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(self_.poolF.coinPoolf);
+                            while (coinFIterator.MoveNext())
                             {
-                                _L31_40_312246 = ((UnityEngine.GameObject)RuntimeServices.Coerce(iterator8.Current, typeof(UnityEngine.GameObject)));
-                                _L31_40_312246.SetActive(false);
-                                UnityScript.Lang.UnityRuntimeServices.Update(iterator8, _L31_40_312246);
+                                coinF = ((UnityEngine.GameObject)RuntimeServices.Coerce(coinFIterator.Current, typeof(UnityEngine.GameObject)));
+                                coinF.SetActive(false);
+                                UnityScript.Lang.UnityRuntimeServices.Update(coinFIterator, coinF);
                             }
                         }
                         self_.poolF.count = 0;
                         {
-                            System.Collections.IEnumerator iterator9 = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(self_.poolMag.coinPoolM);
-                            _L34_23_342392 = iterator9;
-                            while (iterator9.MoveNext())
+                            coinMIterator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(self_.poolMag.coinPoolM);
+                            while (coinMIterator.MoveNext())
                             {
-                                _L33_38_332343 = ((UnityEngine.GameObject)RuntimeServices.Coerce(iterator9.Current, typeof(UnityEngine.GameObject)));
-                                _L33_38_332343.SetActive(false);
-                                UnityScript.Lang.UnityRuntimeServices.Update(iterator9, _L33_38_332343);
+                                coinM = ((UnityEngine.GameObject)RuntimeServices.Coerce(coinMIterator.Current, typeof(UnityEngine.GameObject)));
+                                coinM.SetActive(false);
+                                UnityScript.Lang.UnityRuntimeServices.Update(coinMIterator, coinM);
                             }
                         }
                         {
-                            System.Collections.IEnumerator iterator10 = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(self_.poolMag.coinPoolS);
-                            _L36_21_362481 = iterator10;
-                            while (iterator10.MoveNext())
+                            coinSIterator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(self_.poolMag.coinPoolS);
+                            while (coinSIterator.MoveNext())
                             {
-                                _L35_36_352433 = ((UnityEngine.GameObject)RuntimeServices.Coerce(iterator10.Current, typeof(UnityEngine.GameObject)));
-                                _L35_36_352433.SetActive(false);
-                                UnityScript.Lang.UnityRuntimeServices.Update(iterator10, _L35_36_352433);
+                                coinS = ((UnityEngine.GameObject)RuntimeServices.Coerce(coinSIterator.Current, typeof(UnityEngine.GameObject)));
+                                coinS.SetActive(false);
+                                UnityScript.Lang.UnityRuntimeServices.Update(coinSIterator, coinS);
                             }
                         }
                         {
-                            System.Collections.IEnumerator iterator11 = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(self_.poolMag.coinPoolX);
-                            _L51_23_512655 = iterator11;
-                            while (iterator11.MoveNext())
+                            coinXIterator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(self_.poolMag.coinPoolX);
+                            while (coinXIterator.MoveNext())
                             {
-                                _L50_38_502606 = ((UnityEngine.GameObject)RuntimeServices.Coerce(iterator11.Current, typeof(UnityEngine.GameObject)));
-                                _L50_38_502606.SetActive(false);
-                                UnityScript.Lang.UnityRuntimeServices.Update(iterator11, _L50_38_502606);
+                                coinX = ((UnityEngine.GameObject)RuntimeServices.Coerce(coinXIterator.Current, typeof(UnityEngine.GameObject)));
+                                coinX.SetActive(false);
+                                UnityScript.Lang.UnityRuntimeServices.Update(coinXIterator, coinX);
                             }
                         }
                         {
-                            System.Collections.IEnumerator iterator12 = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(self_.poolMag.coinPoolS);
-                            _L53_26_532751 = iterator12;
-                            while (iterator12.MoveNext())
+                            coinSAgainIterator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(self_.poolMag.coinPoolS);
+                            while (coinSAgainIterator.MoveNext())
                             {
-                                _L52_41_522698 = ((UnityEngine.GameObject)RuntimeServices.Coerce(iterator12.Current, typeof(UnityEngine.GameObject)));
-                                _L52_41_522698.SetActive(false);
-                                UnityScript.Lang.UnityRuntimeServices.Update(iterator12, _L52_41_522698);
+                                coinSAgain = ((UnityEngine.GameObject)RuntimeServices.Coerce(coinSAgainIterator.Current, typeof(UnityEngine.GameObject)));
+                                coinSAgain.SetActive(false);
+                                UnityScript.Lang.UnityRuntimeServices.Update(coinSAgainIterator, coinSAgain);
                             }
                         }
                         self_.poolMag.magtimeF();
@@ -559,14 +547,14 @@ public partial class score : UnityEngine.MonoBehaviour
         
         internal score self_;
         
-        public ch(score self_)
+        public HomeGenerator(score self_)
         {
             this.self_ = self_;
         }
         
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new ch.ci(self_);
+            return new HomeGenerator.HomeEnumerator(self_);
         }
     }
 }
