@@ -7,7 +7,6 @@ public partial class score : MonoBehaviour {
 	
 	public virtual IEnumerator upgradePower() 
 	{
-		bool ta = true;
 		creditsoff();
 		buymenu = false;
 		black = true;
@@ -15,27 +14,27 @@ public partial class score : MonoBehaviour {
 		gemsscore.gameObject.active = true;
 		homemenu = false;
 		time = 0;
-		if(((bool)faceplayed) == ((bool)ta))
+		if(faceplayed == true)
 		{
 			facefriend.animation.Play("facefriendReverse");
 			faceplayed = false;
 		}
-		if(((bool)buys))
+		if(buys)
 		{
 			buysallu.animation.Play("homeReverse");
 			buys = false;
 		}
-		if(((bool)buyr))
+		if(buyr)
 		{
 			buyrajni.animation.Play("homeReverse");
 			buyr = false;
 		}
-		if(((bool)buym))
+		if(buym)
 		{
 			buymonkey.animation.Play("homeReverse");
 			buym = false;
 		}
-		if(((bool)homescreenplayed) == ((bool)ta))
+		if(homescreenplayed == true)
 		{
 			homeScreen.animation.Play("BlackScreenLeft");
 			homescreenplayed = false;
@@ -45,16 +44,13 @@ public partial class score : MonoBehaviour {
 		}
 		upgradeplayed = false;
 		upgrade.animation.Play("UpgradepowerReverse");
-		if(!((bool)((bool)(settingsplayed) == ((bool)ta))))
-		{
-		}
-		else
+		if(settingsplayed == true)
 		{
 			this.settings.animation.Play("settings");
 			settingsplayed = false;
 		}
 		blackScreen.gameObject.active = true;
-		if(((bool)blackscreenplayed) == ((bool)false))
+		if(blackscreenplayed == false)
 		{
 			blackScreen.animation.Play("BlackScreenFront");
 			blackscreenplayed = true;
@@ -64,32 +60,25 @@ public partial class score : MonoBehaviour {
 			scortoupgrade = false;
 		}
 		pomenu = true;
-		if(!((bool)((bool)(home.gameObject.active == false) == ((bool)ta))))
-		{
-		}
-		else
+		if(home.gameObject.active == false)
 		{
 			home.gameObject.active = true;
 		}
 		pobutt = true;
 		begin = true;
-		if(((bool)homeplayed) == ((bool)ta))
-		{
-		}
-		else
+		if(!homeplayed)
 		{
 			home.animation.Play("retry");
 			yield return null;
 			homeplayed = true;
 		}
-		yield return new WaitForSeconds((float)0.7f);
-		homeB = (bool)false;
+		yield return new WaitForSeconds(0.7f);
+		homeB = false;
 	}
 	
 	
 	public virtual IEnumerator facefriendPower() 
 	{
-		bool ta = true;
 		creditsoff();
 		buymenu = false;
 		black = true;
@@ -101,22 +90,22 @@ public partial class score : MonoBehaviour {
 		menuDown = -1f;
 		gemsscore.animation.Play("gemScoreReverse");
 		gemscoreplayed = false;
-		if(((bool)buys))
+		if(buys)
 		{
 			buysallu.animation.Play("homeReverse");
 			buys = false;
 		}
-		if(((bool)buyr))
+		if(buyr)
 		{
 			buyrajni.animation.Play("homeReverse");
 			buyr = false;
 		}
-		if(((bool)buym))
+		if(buym)
 		{
 			buymonkey.animation.Play("homeReverse");
 			buym = false;
 		}
-		if(((bool)homescreenplayed) == ((bool)ta))
+		if(homescreenplayed == true)
 		{
 			homeScreen.animation.Play("BlackScreenLeft");
 			homescreenplayed = false;
@@ -126,16 +115,13 @@ public partial class score : MonoBehaviour {
 			menudish = 1;
 		}
 		upgradeplayed = false;
-		if(!((bool)((bool)(settingsplayed) == ((bool)ta))))
-		{
-		}
-		else
+		if(settingsplayed == true)
 		{
 			this.settings.animation.Play("settings");
 			settingsplayed = false;
 		}
 		blackScreen.gameObject.active = true;
-		if(((bool)blackscreenplayed) == ((bool)false))
+		if(blackscreenplayed == false)
 		{
 			blackScreen.animation.Play("BlackScreenFront");
 			blackscreenplayed = true;
@@ -147,56 +133,43 @@ public partial class score : MonoBehaviour {
 		facefriend.animation.Play("facefriendReverse");
 		faceplayed = false;
 		pomenu = false;
-		if(!((bool)((bool)(home.gameObject.active == false) == ((bool)ta))))
-		{
-		}
-		else
+		if(home.gameObject.active == false)
 		{
 			home.gameObject.active = true;
 		}
 		begin = true;
-		if(((bool)homeplayed) == ((bool)ta))
-		{
-		}
-		else
+		if(!homeplayed)
 		{
 			home.animation.Play("retry");
 			yield return null;
 			homeplayed = true;
 		}
-		yield return new WaitForSeconds((float)0.7f);
-		homeB = (bool)false;
+		yield return new WaitForSeconds(0.7f);
+		homeB = false;
 	}
 	
 	
 	public virtual IEnumerator Home() 
 	{
-		bool ta = true;
 		time = 0;
-		cam.transform.localEulerAngles = new Vector3((float)0, (float)0, (float)0);
+		cam.transform.localEulerAngles = new Vector3(0, 0, 0);
 		menudis = -1f;
 		menudish = -1f;
 		menuDown = 1f;
 		black = true;
-		if(!((bool)((bool)(gemscoreplayed) == ((bool)false))))
-		{
-		}
-		else
+		if(gemscoreplayed == false)
 		{
 			gemsscore.animation.Play("gemsScore");
 			gemscoreplayed = true;
 		}
-		if(!((bool)((bool)(PlayerPrefs.GetInt("tutorial") == (int)0) == ((bool)ta))))
+		if(PlayerPrefs.GetInt("tutorial") == 0)
 		{
+			tutorialOn.gameObject.SetActive(false);
+			tutorialOff.gameObject.SetActive(true);
 		}
-		else
-		{
-			tutorialOn.gameObject.SetActive((bool)false);
-			tutorialOff.gameObject.SetActive((bool)true);
-		}
-		lit.light.intensity = (float)0.9f;
+		lit.light.intensity = 0.9f;
 		doyoumenu = false;
-		if(((bool)homeplayed) == ((bool)ta))
+		if(homeplayed == true)
 		{
 			home.animation.Play("retryReverse");
 			yield return null;
@@ -204,50 +177,41 @@ public partial class score : MonoBehaviour {
 		}
 		scoreFinal = PlayerPrefs.GetInt("HighScore");
 		hometime = 0;
-		if(!((bool)((bool)(this.settings.gameObject.active == false) == ((bool)ta))))
-		{
-		}
-		else
+		if(this.settings.gameObject.active == false)
 		{
 			this.settings.gameObject.active = true;
 		}
-		if(!((bool)((bool)(settingsplayed) == ((bool)false))))
-		{
-		}
-		else
+		if(settingsplayed == false)
 		{
 			this.settings.animation.Play("settingsReverse");
 			settingsplayed = true;
 		}
 		blackscreenplayed = false;
-		introSardar.SetActive((bool)true);
-		introSallu.SetActive((bool)true);
-		introMonkey.SetActive((bool)true);
-		introBoss.SetActive((bool)true);
-		scooacc.SetActive((bool)false);
+		introSardar.SetActive(true);
+		introSallu.SetActive(true);
+		introMonkey.SetActive(true);
+		introBoss.SetActive(true);
+		scooacc.SetActive(false);
 		scortoupgrade = false;
-		sardarshadow.SetActive((bool)true);
-		platformM.SetActive((bool)true);
-		hide.SetActive((bool)true);
+		sardarshadow.SetActive(true);
+		platformM.SetActive(true);
+		hide.SetActive(true);
 		begin = true;
-		handle.SetActive((bool)false);
-		shandle.SetActive((bool)false);
-		monHandle.SetActive((bool)false);
-		rajhandle.SetActive((bool)false);
+		handle.SetActive(false);
+		shandle.SetActive(false);
+		monHandle.SetActive(false);
+		rajhandle.SetActive(false);
 		scorerD.GameOver = false;
-		anim.SetInteger("acc", (int)0);
-		Salanim.SetInteger("acc", (int)0);
-		Bosanim.SetInteger("acc", (int)0);
+		anim.SetInteger("acc", 0);
+		Salanim.SetInteger("acc", 0);
+		Bosanim.SetInteger("acc", 0);
 		yield return null;
 		StartCoroutine(stabilizeplatform());
-		if(((int)PlayerPrefs.GetInt("monkey")) == ((int)1))
+		if(PlayerPrefs.GetInt("monkey") == 1)
 		{
-			Monanim.SetInteger("acc", (int)0);
+			Monanim.SetInteger("acc", 0);
 		}
-		if(!((bool)((bool)(play.gameObject.active == false) == ((bool)ta))))
-		{
-		}
-		else
+		if(play.gameObject.active == false)
 		{
 			if(PlayOn)
 			{
@@ -255,162 +219,153 @@ public partial class score : MonoBehaviour {
 				play.animation.Play("home");
 			}
 		}
-		if(!((bool)((bool)(homeScreen.gameObject.active == false) == ((bool)ta))))
-		{
-		}
-		else
+		if(homeScreen.gameObject.active == false)
 		{
 			homeScreen.gameObject.active = true;
 		}
 		homeScreen.animation.Play("BlackScreenRight");
 		blackScreen.animation.Play("BlackScreenReverse");
 		homescreenplayed = true;
-		if(!((bool)((bool)(upgradeplayed) == ((bool)false))))
-		{
-		}
-		else
+		if(upgradeplayed == false)
 		{
 			upgrade.animation.Play("upgradePower");
 			upgradeplayed = true;
 		}
-		if(!((bool)((bool)(faceplayed) == ((bool)false))))
-		{
-		}
-		else
+		if(faceplayed == false)
 		{
 			facefriend.animation.Play("facefriend");
 			faceplayed = true;
 		}
 		introSardar.transform.parent = sardarPos.transform;
 		yield return null;
-		introSardar.transform.localPosition = new Vector3((float)0, (float)0, (float)0);
+		introSardar.transform.localPosition = new Vector3(0, 0, 0);
 		introSallu.transform.parent = salluPos.transform;
 		yield return null;
-		introSallu.transform.localPosition = new Vector3((float)0, (float)0, (float)0);
+		introSallu.transform.localPosition = new Vector3(0, 0, 0);
 		introBoss.transform.parent = bossPos.transform;
 		yield return null;
-		introBoss.transform.localPosition = new Vector3((float)0, (float)0, (float)0);
+		introBoss.transform.localPosition = new Vector3(0, 0, 0);
 		introMonkey.transform.parent = monkeyPos.transform;
 		yield return null;
-		introMonkey.transform.localPosition = new Vector3((float)0, (float)0, (float)0);
-		cam.camera.fieldOfView = (float)35;
+		introMonkey.transform.localPosition = new Vector3(0, 0, 0);
+		cam.camera.fieldOfView = 35;
 		yield return null;
-		introSardar.transform.localEulerAngles = new Vector3((float)359.9226f, (float)357.33f, (float)359.7833f);
-		introSallu.transform.localEulerAngles = new Vector3((float)359.511f, (float)191.1523f, (float)359.8378f);
-		introMonkey.transform.localEulerAngles = new Vector3((float)359.511f, (float)318, (float)359.8378f);
-		introBoss.transform.localEulerAngles = new Vector3((float)0, (float)42, (float)0);
+		introSardar.transform.localEulerAngles = new Vector3(359.9226f, 357.33f, 359.7833f);
+		introSallu.transform.localEulerAngles = new Vector3(359.511f, 191.1523f, 359.8378f);
+		introMonkey.transform.localEulerAngles = new Vector3(359.511f, 318, 359.8378f);
+		introBoss.transform.localEulerAngles = new Vector3(0, 42, 0);
 		yield return null;
 		{
-			IEnumerator coin_74 = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolA.coinPoola);
-			while (coin_74.MoveNext()) {
-					GameObject coin = (GameObject)coin_74.Current;
-					coin.SetActive((bool)false);
+			IEnumerator iterator = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolA.coinPoola);
+			while (iterator.MoveNext()) {
+					GameObject coin = (GameObject)iterator.Current;
+					coin.SetActive(false);
 			}
 		}
-		poolA.count = (int)0;
+		poolA.count = 0;
 		{
-			IEnumerator coin_76 = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolH.coinPoolb);
-			while (coin_76.MoveNext()) {
-					GameObject coin = (GameObject)coin_76.Current;
-					coin.SetActive((bool)false);
+			IEnumerator iterator = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolH.coinPoolb);
+			while (iterator.MoveNext()) {
+					GameObject coin = (GameObject)iterator.Current;
+					coin.SetActive(false);
 			}
 		}
-		poolH.counthill = (int)0;
+		poolH.counthill = 0;
 		{
-			IEnumerator coin_77 = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolV.coinPoolVehicles);
-			while (coin_77.MoveNext()) {
-					GameObject coin = (GameObject)coin_77.Current;
-					coin.SetActive((bool)false);
+			IEnumerator iterator = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolV.coinPoolVehicles);
+			while (iterator.MoveNext()) {
+					GameObject coin = (GameObject)iterator.Current;
+					coin.SetActive(false);
 			}
 		}
-		poolHD.counthill = (int)0;
+		poolHD.counthill = 0;
 		{
-			IEnumerator coin_78 = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolHD.coinPoolb);
-			while (coin_78.MoveNext()) {
-					GameObject coin = (GameObject)coin_78.Current;
-					coin.SetActive((bool)false);
-			}
-		}
-		{
-			IEnumerator coin_80 = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolM.fruitpool);
-			while (coin_80.MoveNext()) {
-					GameObject coin = (GameObject)coin_80.Current;
-					coin.SetActive((bool)false);
+			IEnumerator iterator = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolHD.coinPoolb);
+			while (iterator.MoveNext()) {
+					GameObject coin = (GameObject)iterator.Current;
+					coin.SetActive(false);
 			}
 		}
 		{
-			IEnumerator coin_82 = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolO.fruitpool);
-			while (coin_82.MoveNext()) {
-					GameObject coin = (GameObject)coin_82.Current;
-					coin.SetActive((bool)false);
+			IEnumerator iterator = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolM.fruitpool);
+			while (iterator.MoveNext()) {
+					GameObject coin = (GameObject)iterator.Current;
+					coin.SetActive(false);
 			}
 		}
 		{
-			IEnumerator coin_84 = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolAp.fruitpool);
-			while (coin_84.MoveNext()) {
-					GameObject coin = (GameObject)coin_84.Current;
-					coin.SetActive((bool)false);
+			IEnumerator iterator = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolO.fruitpool);
+			while (iterator.MoveNext()) {
+					GameObject coin = (GameObject)iterator.Current;
+					coin.SetActive(false);
 			}
 		}
 		{
-			IEnumerator coin_86 = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolF.coinPoolf);
-			while (coin_86.MoveNext()) {
-					GameObject coin = (GameObject)coin_86.Current;
-					coin.SetActive((bool)false);
-			}
-		}
-		poolF.count = (int)0;
-		{
-			IEnumerator coin_88 = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolMag.coinPoolM);
-			while (coin_88.MoveNext()) {
-					GameObject coin = (GameObject)coin_88.Current;
-					coin.SetActive((bool)false);
+			IEnumerator iterator = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolAp.fruitpool);
+			while (iterator.MoveNext()) {
+					GameObject coin = (GameObject)iterator.Current;
+					coin.SetActive(false);
 			}
 		}
 		{
-			IEnumerator coin_89 = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolMag.coinPoolS);
-			while (coin_89.MoveNext()) {
-					GameObject coin = (GameObject)coin_89.Current;
-					coin.SetActive((bool)false);
+			IEnumerator iterator = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolF.coinPoolf);
+			while (iterator.MoveNext()) {
+					GameObject coin = (GameObject)iterator.Current;
+					coin.SetActive(false);
+			}
+		}
+		poolF.count = 0;
+		{
+			IEnumerator iterator = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolMag.coinPoolM);
+			while (iterator.MoveNext()) {
+					GameObject coin = (GameObject)iterator.Current;
+					coin.SetActive(false);
 			}
 		}
 		{
-			IEnumerator coin_91 = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolMag.coinPoolX);
-			while (coin_91.MoveNext()) {
-					GameObject coin = (GameObject)coin_91.Current;
-					coin.SetActive((bool)false);
+			IEnumerator iterator = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolMag.coinPoolS);
+			while (iterator.MoveNext()) {
+					GameObject coin = (GameObject)iterator.Current;
+					coin.SetActive(false);
 			}
 		}
 		{
-			IEnumerator coin_93 = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolMag.coinPoolS);
-			while (coin_93.MoveNext()) {
-					GameObject coin = (GameObject)coin_93.Current;
-					coin.SetActive((bool)false);
+			IEnumerator iterator = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolMag.coinPoolX);
+			while (iterator.MoveNext()) {
+					GameObject coin = (GameObject)iterator.Current;
+					coin.SetActive(false);
+			}
+		}
+		{
+			IEnumerator iterator = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolMag.coinPoolS);
+			while (iterator.MoveNext()) {
+					GameObject coin = (GameObject)iterator.Current;
+					coin.SetActive(false);
 			}
 		}
 		poolMag.magtimeF();
 		poolMag.suptimeF();
 		poolMag.multtimeF();
 		yield return null;
-		scorer.scoren = (int)0;
-		scorerD.dist = (int)0;
-		multi = (int)1;
-		multiboo = (bool)false;
-		scorer.multiplier = (int)1;
-		poolMag.mulPower = (bool)false;
-		poolMag.multtime = (int)0;
-		scorer.mul = (bool)true;
-		if(((bool)retryplayed) == ((bool)ta))
+		scorer.scoren = 0;
+		scorerD.dist = 0;
+		multi = 1;
+		multiboo = false;
+		scorer.multiplier = 1;
+		poolMag.mulPower = false;
+		poolMag.multtime = 0;
+		scorer.mul = true;
+		if(retryplayed == true)
 		{
 			retry.animation.Play("homeReverse");
 			retryplayed = false;
 		}
-		powerMenu.gameObject.active = (bool)false;
+		powerMenu.gameObject.active = false;
 		retryB = false;
 		uiControl.savebool = false;
-		afterwindows = (bool)false;
-		yield return new WaitForSeconds((float)0.5f);
-		dish = (int)0;
+		afterwindows = false;
+		yield return new WaitForSeconds(0.5f);
+		dish = 0;
 		homemenu = true;
 	}
 	
@@ -418,7 +373,7 @@ public partial class score : MonoBehaviour {
 	public virtual IEnumerator doyouactive() 
 	{
 		doyouscore = true;
-		yield return new WaitForSeconds((float)0.2f);
+		yield return new WaitForSeconds(0.2f);
 		doyou.gameObject.active = true;
 		doyoumenu = true;
 	}
@@ -426,7 +381,7 @@ public partial class score : MonoBehaviour {
 	
 	public virtual IEnumerator doyouquitactive() 
 	{
-		yield return new WaitForSeconds((float)0.2f);
+		yield return new WaitForSeconds(0.2f);
 		doquit.gameObject.active = true;
 		doyouquit = true;
 	}
@@ -434,8 +389,8 @@ public partial class score : MonoBehaviour {
 	
 	public virtual IEnumerator pauseretry() 
 	{
-		Time.timeScale = (float)1;
-		if(((bool)((CarCamera)cam.GetComponent(typeof(CarCamera))).audiopause) == ((bool)false))
+		Time.timeScale = 1;
+		if(((CarCamera)cam.GetComponent(typeof(CarCamera))).audiopause == false)
 		{
 			AudioListener.pause = false;
 		}
@@ -448,108 +403,108 @@ public partial class score : MonoBehaviour {
 		sC.bmMstop();
 		yield return null;
 		blakfade.active = true;
-		Color fadeColor = ((GUITexture)((Component)blakfade).GetComponent(typeof(GUITexture))).color;
-		fadeColor.a = (float)1;
-		((GUITexture)((Component)blakfade).GetComponent(typeof(GUITexture))).color = fadeColor;
-		thumb.active = (bool)false;
-		tutorial.active = (bool)false;
-		tutorial1.active = (bool)false;
-		tutorial2.active = (bool)false;
-		tutorial3.active = (bool)false;
-		tutorial4.active = (bool)false;
-		pauseB.gameObject.active = (bool)true;
-		playB.gameObject.active = (bool)false;
-		scoot.SetActive((bool)false);
+		Color fadeColor = ((GUITexture)blakfade.GetComponent(typeof(GUITexture))).color;
+		fadeColor.a = 1;
+		((GUITexture)blakfade.GetComponent(typeof(GUITexture))).color = fadeColor;
+		thumb.active = false;
+		tutorial.active = false;
+		tutorial1.active = false;
+		tutorial2.active = false;
+		tutorial3.active = false;
+		tutorial4.active = false;
+		pauseB.gameObject.active = true;
+		playB.gameObject.active = false;
+		scoot.SetActive(false);
 		sC.RoAudio.Stop();
-		scootScr.sardar.SetActive((bool)false);
-		firstT.SetActive((bool)false);
-		first.SetActive((bool)false);
+		scootScr.sardar.SetActive(false);
+		firstT.SetActive(false);
+		first.SetActive(false);
 		{
-			IEnumerator coin_95 = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolA.coinPoola);
-			while (coin_95.MoveNext()) {
-					GameObject coin = (GameObject)coin_95.Current;
-					coin.SetActive((bool)false);
+			IEnumerator iterator = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolA.coinPoola);
+			while (iterator.MoveNext()) {
+					GameObject coin = (GameObject)iterator.Current;
+					coin.SetActive(false);
 			}
 		}
-		poolA.count = (int)0;
+		poolA.count = 0;
 		{
-			IEnumerator coin_97 = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolH.coinPoolb);
-			while (coin_97.MoveNext()) {
-					GameObject coin = (GameObject)coin_97.Current;
-					coin.SetActive((bool)false);
+			IEnumerator iterator = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolH.coinPoolb);
+			while (iterator.MoveNext()) {
+					GameObject coin = (GameObject)iterator.Current;
+					coin.SetActive(false);
 			}
 		}
-		poolH.counthill = (int)0;
+		poolH.counthill = 0;
 		{
-			IEnumerator coin_99 = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolV.coinPoolVehicles);
-			while (coin_99.MoveNext()) {
-					GameObject coin = (GameObject)coin_99.Current;
-					coin.SetActive((bool)false);
+			IEnumerator iterator = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolV.coinPoolVehicles);
+			while (iterator.MoveNext()) {
+					GameObject coin = (GameObject)iterator.Current;
+					coin.SetActive(false);
 			}
 		}
-		poolHD.counthill = (int)0;
+		poolHD.counthill = 0;
 		{
-			IEnumerator coin_101 = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolHD.coinPoolb);
-			while (coin_101.MoveNext()) {
-					GameObject coin = (GameObject)coin_101.Current;
-					coin.SetActive((bool)false);
-			}
-		}
-		{
-			IEnumerator coin_103 = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolM.fruitpool);
-			while (coin_103.MoveNext()) {
-					GameObject coin = (GameObject)coin_103.Current;
-					coin.SetActive((bool)false);
+			IEnumerator iterator = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolHD.coinPoolb);
+			while (iterator.MoveNext()) {
+					GameObject coin = (GameObject)iterator.Current;
+					coin.SetActive(false);
 			}
 		}
 		{
-			IEnumerator coin_105 = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolO.fruitpool);
-			while (coin_105.MoveNext()) {
-					GameObject coin = (GameObject)coin_105.Current;
-					coin.SetActive((bool)false);
+			IEnumerator iterator = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolM.fruitpool);
+			while (iterator.MoveNext()) {
+					GameObject coin = (GameObject)iterator.Current;
+					coin.SetActive(false);
 			}
 		}
 		{
-			IEnumerator coin_107 = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolAp.fruitpool);
-			while (coin_107.MoveNext()) {
-					GameObject coin = (GameObject)coin_107.Current;
-					coin.SetActive((bool)false);
+			IEnumerator iterator = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolO.fruitpool);
+			while (iterator.MoveNext()) {
+					GameObject coin = (GameObject)iterator.Current;
+					coin.SetActive(false);
 			}
 		}
 		{
-			IEnumerator coin_109 = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolF.coinPoolf);
-			while (coin_109.MoveNext()) {
-					GameObject coin = (GameObject)coin_109.Current;
-					coin.SetActive((bool)false);
-			}
-		}
-		poolF.count = (int)0;
-		{
-			IEnumerator coin_111 = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolMag.coinPoolM);
-			while (coin_111.MoveNext()) {
-					GameObject coin = (GameObject)coin_111.Current;
-					coin.SetActive((bool)false);
+			IEnumerator iterator = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolAp.fruitpool);
+			while (iterator.MoveNext()) {
+					GameObject coin = (GameObject)iterator.Current;
+					coin.SetActive(false);
 			}
 		}
 		{
-			IEnumerator coin_112 = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolMag.coinPoolS);
-			while (coin_112.MoveNext()) {
-					GameObject coin = (GameObject)coin_112.Current;
-					coin.SetActive((bool)false);
+			IEnumerator iterator = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolF.coinPoolf);
+			while (iterator.MoveNext()) {
+					GameObject coin = (GameObject)iterator.Current;
+					coin.SetActive(false);
+			}
+		}
+		poolF.count = 0;
+		{
+			IEnumerator iterator = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolMag.coinPoolM);
+			while (iterator.MoveNext()) {
+					GameObject coin = (GameObject)iterator.Current;
+					coin.SetActive(false);
 			}
 		}
 		{
-			IEnumerator coin_114 = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolMag.coinPoolX);
-			while (coin_114.MoveNext()) {
-					GameObject coin = (GameObject)coin_114.Current;
-					coin.SetActive((bool)false);
+			IEnumerator iterator = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolMag.coinPoolS);
+			while (iterator.MoveNext()) {
+					GameObject coin = (GameObject)iterator.Current;
+					coin.SetActive(false);
 			}
 		}
 		{
-			IEnumerator coin_116 = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolMag.coinPoolS);
-			while (coin_116.MoveNext()) {
-					GameObject coin = (GameObject)coin_116.Current;
-					coin.SetActive((bool)false);
+			IEnumerator iterator = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolMag.coinPoolX);
+			while (iterator.MoveNext()) {
+					GameObject coin = (GameObject)iterator.Current;
+					coin.SetActive(false);
+			}
+		}
+		{
+			IEnumerator iterator = Boo.Lang.Runtime.RuntimeServices.GetEnumerator(poolMag.coinPoolS);
+			while (iterator.MoveNext()) {
+					GameObject coin = (GameObject)iterator.Current;
+					coin.SetActive(false);
 			}
 		}
 		yield return null;
@@ -557,67 +512,67 @@ public partial class score : MonoBehaviour {
 		poolMag.suptimeF();
 		StartCoroutine(poolMag.turnoffR());
 		poolMag.multtimeF();
-		settingsplayed = (bool)false;
-		homescreenplayed = (bool)false;
-		PlayOn = (bool)true;
-		homemenu = (bool)false;
+		settingsplayed = false;
+		homescreenplayed = false;
+		PlayOn = true;
+		homemenu = false;
 		introSardar.transform.parent = null;
 		introSallu.transform.parent = null;
 		introMonkey.transform.parent = null;
 		introBoss.transform.parent = null;
-		introSardar.transform.localPosition = new Vector3((float)0, (float)0, (float)0);
-		introSallu.transform.localPosition = new Vector3((float)0, (float)0, (float)0);
-		introMonkey.transform.localPosition = new Vector3((float)0, (float)0, (float)0);
-		introBoss.transform.localPosition = new Vector3((float)0, (float)0, (float)0);
-		cam.camera.fieldOfView = (float)70;
-		platformM.SetActive((bool)false);
-		hide.SetActive((bool)false);
-		sardarshadow.SetActive((bool)false);
-		introSardar.SetActive((bool)false);
-		introSallu.SetActive((bool)false);
-		introBoss.SetActive((bool)false);
-		introMonkey.SetActive((bool)false);
-		begin = (bool)false;
-		if(((int)PlayerPrefs.GetInt("tutorial")) == ((int)1))
+		introSardar.transform.localPosition = new Vector3(0, 0, 0);
+		introSallu.transform.localPosition = new Vector3(0, 0, 0);
+		introMonkey.transform.localPosition = new Vector3(0, 0, 0);
+		introBoss.transform.localPosition = new Vector3(0, 0, 0);
+		cam.camera.fieldOfView = 70;
+		platformM.SetActive(false);
+		hide.SetActive(false);
+		sardarshadow.SetActive(false);
+		introSardar.SetActive(false);
+		introSallu.SetActive(false);
+		introBoss.SetActive(false);
+		introMonkey.SetActive(false);
+		begin = false;
+		if(PlayerPrefs.GetInt("tutorial") == 1)
 		{
-			firstT.SetActive((bool)false);
+			firstT.SetActive(false);
 		}
 		else
 		{
-			first.SetActive((bool)false);
+			first.SetActive(false);
 		}
 		gemsscore.animation.Play("gemScoreReverse");
 		yield return null;
-		scorer.scoren = (int)0;
-		scorerD.dist = (int)0;
-		multi = (int)1;
-		multiboo = (bool)false;
-		scorer.multiplier = (int)1;
-		poolMag.mulPower = (bool)false;
-		poolMag.multtime = (int)0;
+		scorer.scoren = 0;
+		scorerD.dist = 0;
+		multi = 1;
+		multiboo = false;
+		scorer.multiplier = 1;
+		poolMag.mulPower = false;
+		poolMag.multtime = 0;
 		StartCoroutine(poolMag.turnoffR());
 		poolMag.turnoffM();
 		StartCoroutine(poolMag.turnoffS());
 		poolMag.turnoff();
-		scorer.mul = (bool)false;
-		scorerD.GameOver = (bool)false;
-		gemsscore.gameObject.active = (bool)false;
-		pomenu = (bool)false;
-		powerMenu.gameObject.active = (bool)false;
-		StartCoroutine(((blackscreen)((Component)blackScreen).GetComponent(typeof(blackscreen))).off());
-		black = (bool)false;
+		scorer.mul = false;
+		scorerD.GameOver = false;
+		gemsscore.gameObject.active = false;
+		pomenu = false;
+		powerMenu.gameObject.active = false;
+		StartCoroutine(((blackscreen)blackScreen.GetComponent(typeof(blackscreen))).off());
+		black = false;
 		retryB = false;
 		uiControl.checkRocket();
 		uiControl.savebool = false;
-		afterwindows = (bool)false;
+		afterwindows = false;
 		yield return null;
-		if(((int)PlayerPrefs.GetInt("tutorial")) == ((int)1))
+		if(PlayerPrefs.GetInt("tutorial") == 1)
 		{
-			firstT.SetActive((bool)true);
+			firstT.SetActive(true);
 		}
 		else
 		{
-			first.SetActive((bool)true);
+			first.SetActive(true);
 		}
 		homemenu = false;
 		dish = -720;
@@ -633,7 +588,7 @@ public partial class score : MonoBehaviour {
 		gemsscore.gameObject.active = false;
 		this.settings.gameObject.active = false;
 		sC.reset();
-		if(((int)PlayerPrefs.GetInt("tutorial")) == ((int)1))
+		if(PlayerPrefs.GetInt("tutorial") == 1)
 		{
 			((AppleInstantiateFirst)firstT.GetComponent(typeof(AppleInstantiateFirst))).go = true;
 		}
@@ -650,22 +605,22 @@ public partial class score : MonoBehaviour {
 	public virtual void fade() 
 	{
 		Color fadeColor = blakfade.color;
-		fadeColor.a = (float)1;
+		fadeColor.a = 1;
 		blakfade.color = fadeColor;
-		((fadeaway)((Component)blakfade).GetComponent(typeof(fadeaway))).fad = true;
+		((fadeaway)blakfade.GetComponent(typeof(fadeaway))).fad = true;
 	}
 	
 	
 	public virtual IEnumerator loadchars() 
 	{
-		sardarM.SetActive((bool)true);
-		bossM.SetActive((bool)true);
-		monkeyM.SetActive((bool)true);
-		salluM.SetActive((bool)true);
-		yield return new WaitForSeconds((float)1);
-		sardarM.SetActive((bool)false);
-		bossM.SetActive((bool)false);
-		monkeyM.SetActive((bool)false);
-		salluM.SetActive((bool)false);
+		sardarM.SetActive(true);
+		bossM.SetActive(true);
+		monkeyM.SetActive(true);
+		salluM.SetActive(true);
+		yield return new WaitForSeconds(1);
+		sardarM.SetActive(false);
+		bossM.SetActive(false);
+		monkeyM.SetActive(false);
+		salluM.SetActive(false);
 	}
 }
