@@ -15,18 +15,14 @@ public partial class score : MonoBehaviour
 		TouchPhase touchPhase3;
 		TouchPhase touchPhase4;
 		float deltaPosition;
-		Touch[] array;
+		Touch[] doyouTouches;
 		int i;
-		int num2;
-		Touch[] array2;
+		Touch[] quitTouches;
 		int j;
-		int num3;
-		Touch[] array3;
+		Touch[] homeTouches;
 		int k;
-		int num4;
-		Touch[] array4;
+		Touch[] menuTouches;
 		int l;
-		int num5;
 		if (doyoumenu) {
 			if (Application.platform == RuntimePlatform.Android && UnityEngine.Input.GetKeyDown (KeyCode.Escape)) {
 				sC.click ();
@@ -39,13 +35,12 @@ public partial class score : MonoBehaviour
 				doyouscore = false;
 				doyou.gameObject.active = false;
 			}
-			array = UnityEngine.Input.touches;
+			doyouTouches = UnityEngine.Input.touches;
 			i = 0;
-			num2 = array.Length;
-			while (i < num2) {
-				touchPhase = array [i].phase;
+			while (i < doyouTouches.Length) {
+				touchPhase = doyouTouches [i].phase;
 				if (touchPhase == TouchPhase.Ended) {
-					if (yes.HitTest (array [i].position)) {
+					if (yes.HitTest (doyouTouches [i].position)) {
 						sC.click ();
 						doyoumenu = false;
 						buymenu = true;
@@ -53,7 +48,7 @@ public partial class score : MonoBehaviour
 						doyouscore = false;
 						doyou.gameObject.active = false;
 					} else {
-						if (no.HitTest (array [i].position)) {
+						if (no.HitTest (doyouTouches [i].position)) {
 							sC.click ();
 							if (PlayerPrefs.GetString ("currentmenu") == "home") {
 								homemenu = true;
@@ -80,17 +75,16 @@ public partial class score : MonoBehaviour
 					doquit.gameObject.active = false;
 					StartCoroutine (doquitSetfalse ());
 				}
-				array2 = UnityEngine.Input.touches;
+				quitTouches = UnityEngine.Input.touches;
 				j = 0;
-				num3 = array2.Length;
-				while (j < num3) {
-					touchPhase2 = array2 [j].phase;
+				while (j < quitTouches.Length) {
+					touchPhase2 = quitTouches [j].phase;
 					if (touchPhase2 == TouchPhase.Ended) {
-						if (yesquit.HitTest (array2 [j].position)) {
+						if (yesquit.HitTest (quitTouches [j].position)) {
 							sC.click ();
 							Application.Quit ();
 						} else {
-							if (noquit.HitTest (array2 [j].position)) {
+							if (noquit.HitTest (quitTouches [j].position)) {
 								sC.click ();
 								if (PlayerPrefs.GetString ("currentmenu") == "home") {
 									homemenu = true;
@@ -112,16 +106,15 @@ public partial class score : MonoBehaviour
 					}
 					hittime += UnityEngine.Time.deltaTime;
 					if (UnityEngine.Input.touches.Length > 0) {
-						array3 = UnityEngine.Input.touches;
+						homeTouches = UnityEngine.Input.touches;
 						k = 0;
-						num4 = array3.Length;
-						while (k < num4) {
-							touchPhase3 = array3 [k].phase;
+						while (k < homeTouches.Length) {
+							touchPhase3 = homeTouches [k].phase;
 							if (touchPhase3 == TouchPhase.Began) {
 								this.startlocalangle = this.platform.transform.localEulerAngles.y;
-								this.startPos = array3 [k].position;
+								this.startPos = homeTouches [k].position;
 								this.swipeDirectionx = 0f;
-								if (this.logout.HitTest (array3 [k].position) && true == this.logout.active) {
+								if (this.logout.HitTest (homeTouches [k].position) && true == this.logout.active) {
 									sC.click ();
 									base.StartCoroutine (this.Home ());
 									this.homeB = true;
@@ -130,13 +123,13 @@ public partial class score : MonoBehaviour
 								}
 							} else {
 								if (touchPhase3 == TouchPhase.Ended) {
-									if ((double)Mathf.Abs (this.swipeDirectionx) < 10.0) {
-										if (this.settings.HitTest (array3 [k].position) && !this.settingon && (double)this.stoptime > 1.0) {
+									if (Mathf.Abs (this.swipeDirectionx) < 10f) {
+										if (this.settings.HitTest (homeTouches [k].position) && !this.settingon && this.stoptime > 1f) {
 											sC.click ();
 											this.seton ();
 											this.stoptime = 0f;
 										} else {
-											if (this.buysallu.HitTest (array3 [k].position) && (double)this.stoptime > 1.0) {
+											if (this.buysallu.HitTest (homeTouches [k].position) && this.stoptime > 1f) {
 												sC.click ();
 												if (PlayerPrefs.GetInt ("sallu") == 0 && PlayerPrefs.GetInt ("Gemsscore") > 10000) {
 													PlayerPrefs.SetInt ("sallu", 1);
@@ -153,7 +146,7 @@ public partial class score : MonoBehaviour
 													this.stoptime = 0f;
 												}
 											} else {
-												if (this.buyrajni.HitTest (array3 [k].position) && (double)this.stoptime > 1.0) {
+												if (this.buyrajni.HitTest (homeTouches [k].position) && this.stoptime > 1f) {
 													sC.click ();
 													if (PlayerPrefs.GetInt ("boss") == 0 && PlayerPrefs.GetInt ("Gemsscore") > 15000) {
 														PlayerPrefs.SetInt ("boss", 1);
@@ -170,7 +163,7 @@ public partial class score : MonoBehaviour
 														this.stoptime = 0f;
 													}
 												} else {
-													if (this.buymonkey.HitTest (array3 [k].position) && (double)this.stoptime > 1.0) {
+													if (this.buymonkey.HitTest (homeTouches [k].position) && this.stoptime > 1f) {
 														sC.click ();
 														if (PlayerPrefs.GetInt ("monkey") == 0 && PlayerPrefs.GetInt ("Gemsscore") > 20000) {
 															PlayerPrefs.SetInt ("monkey", 1);
@@ -188,32 +181,32 @@ public partial class score : MonoBehaviour
 															this.stoptime = 0f;
 														}
 													} else {
-														if (this.tutorialOn.gameObject.active == true && this.tutorialOn.HitTest (array3 [k].position)) {
+														if (this.tutorialOn.gameObject.active == true && this.tutorialOn.HitTest (homeTouches [k].position)) {
 															sC.click ();
 															PlayerPrefs.SetInt ("tutorial", 0);
 															this.tutorialOn.gameObject.active = false;
 															this.tutorialOff.gameObject.active = true;
 														} else {
-															if (this.tutorialOff.gameObject.active == true && this.tutorialOff.HitTest (array3 [k].position)) {
+															if (this.tutorialOff.gameObject.active == true && this.tutorialOff.HitTest (homeTouches [k].position)) {
 																sC.click ();
 																PlayerPrefs.SetInt ("tutorial", 1);
 																this.tutorialOff.gameObject.active = false;
 																this.tutorialOn.gameObject.active = true;
 															} else {
-																if (this.audioon.gameObject.active == true && this.audioon.HitTest (array3 [k].position)) {
+																if (this.audioon.gameObject.active == true && this.audioon.HitTest (homeTouches [k].position)) {
 																	AudioListener.pause = true;
 																	this.audioon.gameObject.active = false;
 																	this.audiooff.gameObject.active = true;
 																	((CarCamera)this.cam.GetComponent (typeof(CarCamera))).audiopause = true;
 																} else {
-																	if (this.audiooff.HitTest (array3 [k].position) && true == this.audiooff.gameObject.active) {
+																	if (this.audiooff.HitTest (homeTouches [k].position) && true == this.audiooff.gameObject.active) {
 																		sC.click ();
 																		AudioListener.pause = false;
 																		this.audioon.gameObject.active = true;
 																		this.audiooff.gameObject.active = false;
 																		((CarCamera)this.cam.GetComponent (typeof(CarCamera))).audiopause = false;
 																	} else {
-																		if (this.info.HitTest (array3 [k].position)) {
+																		if (this.info.HitTest (homeTouches [k].position)) {
 																			sC.click ();
 																			if (!this.inf.gameObject.active) {
 																				this.credits ();
@@ -244,12 +237,11 @@ public partial class score : MonoBehaviour
 									}
 									base.StartCoroutine (this.stabilizeplatform ());
 								} else {
-									if (touchPhase3 == TouchPhase.Moved && !((double)this.stoptime <= 1.0)) {
-										this.swipeDirectionx = array3 [k].position.x - this.startPos.x;
+									if (touchPhase3 == TouchPhase.Moved && !(this.stoptime <= 1f)) {
+										this.swipeDirectionx = homeTouches [k].position.x - this.startPos.x;
 										this.smooStep = 1f;
-										float num6 = this.startlocalangle - this.swipeDirectionx / 20f;
-										Vector3 localEulerAngles = this.platform.transform.localEulerAngles;
-										localEulerAngles.y = num6;
+																				Vector3 localEulerAngles = this.platform.transform.localEulerAngles;
+										localEulerAngles.y = this.startlocalangle - this.swipeDirectionx / 20f;
 										this.platform.transform.localEulerAngles = localEulerAngles;
 									}
 								}
@@ -257,13 +249,12 @@ public partial class score : MonoBehaviour
 							k++;
 						}
 						if (Physics.Raycast (Camera.main.ScreenPointToRay (UnityEngine.Input.touches [0].position), out this.hit)) {
-							if (this.hit.transform.name == "SardarCollider" && (double)this.hittime > 1.0 && true == this.sardarselect) {
+							if (this.hit.transform.name == "SardarCollider" && this.hittime > 1f && true == this.sardarselect) {
 								this.playing = Animator.StringToHash ("BaseLayer.IntroIdle");
 								this.ran = UnityEngine.Random.Range (1, 7);
 								if (this.anim.GetCurrentAnimatorStateInfo (0).nameHash == this.playing) {
 									sC.click ();
-									int num8 = this.ran;
-									switch (num8) {
+									switch (this.ran) {
 									case 1:
 										if (this.anim.GetCurrentAnimatorStateInfo (0).nameHash == this.playing) {
 											this.anim.SetInteger ("action", 1);
@@ -316,7 +307,7 @@ public partial class score : MonoBehaviour
 									}
 								}
 							} else {
-								if (this.hit.transform.name == "SalluCollider" && (double)this.hittime > 1.0 && true == this.salluselect) {
+								if (this.hit.transform.name == "SalluCollider" && this.hittime > 1f && true == this.salluselect) {
 									this.playing = Animator.StringToHash ("BaseLayer.IntroIdle");
 									this.Sran = UnityEngine.Random.Range (1, 3);
 									if (this.Sran == 2 && this.Salanim.GetCurrentAnimatorStateInfo (0).nameHash == this.playing) {
@@ -335,7 +326,7 @@ public partial class score : MonoBehaviour
 										}
 									}
 								} else {
-									if (this.hit.transform.name == "MonkeyCollider" && (double)this.hittime > 1.0 && true == this.monkeyselect) {
+									if (this.hit.transform.name == "MonkeyCollider" && this.hittime > 1f && true == this.monkeyselect) {
 										this.playing = Animator.StringToHash ("BaseLayer.IntroIdle");
 										this.Sran = UnityEngine.Random.Range (2, 6);
 										if (this.Monanim.GetCurrentAnimatorStateInfo (0).nameHash == this.playing) {
@@ -374,7 +365,7 @@ public partial class score : MonoBehaviour
 											this.cage.animation.Play ("shake");
 											sC.Rattle ();
 										} else {
-											if (this.hit.transform.name == "BossCollider" && (double)this.hittime > 1.0 && true == this.bossselect) {
+											if (this.hit.transform.name == "BossCollider" && this.hittime > 1f && true == this.bossselect) {
 												this.playing = Animator.StringToHash ("BaseLayer.IntroIdle");
 												this.Sran = UnityEngine.Random.Range (1, 5);
 												if (this.Sran == 2 && this.Bosanim.GetCurrentAnimatorStateInfo (0).nameHash == this.playing) {
@@ -533,39 +524,38 @@ public partial class score : MonoBehaviour
 			}
 		}
 		if (true == this.black && !this.doyoumenu && !this.doyouquit) {
-			array4 = UnityEngine.Input.touches;
+			menuTouches = UnityEngine.Input.touches;
 			l = 0;
-			num5 = array4.Length;
-			while (l < num5) {
-				touchPhase4 = array4 [l].phase;
+			while (l < menuTouches.Length) {
+				touchPhase4 = menuTouches [l].phase;
 				if (touchPhase4 == TouchPhase.Began) {
 					this.swipeDirectionxB = 0f;
 					this.startTime = UnityEngine.Time.time;
-					this.startPosB = array4 [l].position;
+					this.startPosB = menuTouches [l].position;
 				} else {
 					if (touchPhase4 == TouchPhase.Ended) {
-						if ((double)Mathf.Abs (this.swipeDirectionxB) < 10.0) {
-							if (this.logout.HitTest (array4 [l].position) && true == this.logout.active) {
+						if (Mathf.Abs (this.swipeDirectionxB) < 10f) {
+							if (this.logout.HitTest (menuTouches [l].position) && true == this.logout.active) {
 								sC.click ();
 								base.StartCoroutine (this.Home ());
 								this.homeB = true;
 								this.setoff ();
 								this.stoptime = 0f;
 							} else {
-								if (this.retry.HitTest (array4 [l].position) && !this.retryB && true == this.retry.gameObject.active && (double)this.stoptime > 1.0) {
+								if (this.retry.HitTest (menuTouches [l].position) && !this.retryB && true == this.retry.gameObject.active && this.stoptime > 1f) {
 									sC.click ();
 									this.FuRetry ();
 									this.retryB = true;
 									this.stoptime = 0f;
 								} else {
-									if (this.home.HitTest (array4 [l].position) && !this.homeB && (double)this.stoptime > 1.0) {
+									if (this.home.HitTest (menuTouches [l].position) && !this.homeB && this.stoptime > 1f) {
 										sC.click ();
 										base.StartCoroutine (this.Home ());
 										this.homeB = true;
 										this.setoff ();
 										this.stoptime = 0f;
 									} else {
-										if (this.play.HitTest (array4 [l].position) && (double)this.stoptime > 1.0 && true == this.play.active) {
+										if (this.play.HitTest (menuTouches [l].position) && this.stoptime > 1f && true == this.play.active) {
 											if (true == this.settingon) {
 												this.setoff ();
 											}
@@ -573,18 +563,18 @@ public partial class score : MonoBehaviour
 											base.StartCoroutine (this.playGame ());
 											this.stoptime = 0f;
 										} else {
-											if (this.gems.HitTest (array4 [l].position) && (double)this.stoptime > 1.0) {
+											if (this.gems.HitTest (menuTouches [l].position) && this.stoptime > 1f) {
 												sC.click ();
 												this.buymenu = true;
 												base.StartCoroutine (this.Buy ());
 												this.stoptime = 0f;
 											} else {
-												if (this.upgrade.HitTest (array4 [l].position) && (double)this.stoptime > 1.0) {
+												if (this.upgrade.HitTest (menuTouches [l].position) && this.stoptime > 1f) {
 													base.StartCoroutine (this.upgradePower ());
 													sC.click ();
 													this.stoptime = 0f;
 												} else {
-													if (this.facefriend.HitTest (array4 [l].position) && (double)this.stoptime > 1.0) {
+													if (this.facefriend.HitTest (menuTouches [l].position) && this.stoptime > 1f) {
 														base.StartCoroutine (this.facefriendPower ());
 														sC.click ();
 														this.stoptime = 0f;
@@ -599,8 +589,8 @@ public partial class score : MonoBehaviour
 						this.izSkrollin = false;
 					} else {
 						if (touchPhase4 == TouchPhase.Moved) {
-							deltaPosition = array4 [l].deltaPosition.y;
-							this.swipeDirectionxB = array4 [l].position.x - this.startPosB.x;
+							deltaPosition = menuTouches [l].deltaPosition.y;
+							this.swipeDirectionxB = menuTouches [l].position.x - this.startPosB.x;
 							this.deltaY = deltaPosition * this.touchSpeed * this.resistance;
 							this.scrollVector = Mathf.Clamp (this.scrollVector + this.deltaY, -(this.scrollMin + this.scrollMargin), this.scrollMax + this.scrollMargin);
 							this.izSkrollin = true;
