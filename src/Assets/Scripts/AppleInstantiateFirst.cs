@@ -133,10 +133,9 @@ public class AppleInstantiateFirst : MonoBehaviour
 
 	public void Update()
 	{
-		bool flag = true;
-		if (this.insV == flag && base.gameObject.name == "HighWay_UpDownTutorial")
+		if (this.insV == true && base.gameObject.name == "HighWay_UpDownTutorial")
 		{
-			if (this.go == flag && this.insV == flag)
+			if (this.go == true && this.insV == true)
 			{
 				this.InstantiateVehicle();
 				this.suppower.SetActive(true);
@@ -148,7 +147,7 @@ public class AppleInstantiateFirst : MonoBehaviour
 		{
 			this.time += Time.deltaTime;
 		}
-		else if (this.time >= 1f && !this.start && this.go == flag)
+		else if (this.time >= 1f && !this.start && this.go == true)
 		{
 			this.start = true;
 			this.scor.gameStart = true;
@@ -165,12 +164,12 @@ public class AppleInstantiateFirst : MonoBehaviour
 			this.disnorm = Vector3.Normalize(this.dist);
 			this.dot = Vector3.Dot(this.disnorm, this.scoot.transform.forward);
 			this.dotchild = Vector3.Dot(this.childdir.normalized, this.scoot.transform.forward);
-			if (this.inst == flag && this.g == 0 && this.go == flag)
+			if (this.inst == true && this.g == 0 && this.go == true)
 			{
 				this.InstantiateCoin();
 				this.inst = false;
 			}
-			if (this.tagged == flag && this.target.ground.transform.root != base.transform)
+			if (this.tagged == true && this.target.ground.transform.root != base.transform)
 			{
 				base.StartCoroutine(this.Destroy());
 			}

@@ -96,7 +96,6 @@ public class AppleInstantiate_Hill : MonoBehaviour
 
 	public void Update()
 	{
-		bool flag = true;
 		if (!this.insV)
 		{
 			if (base.transform.name == "Hill_Curve_L" && !this.insV)
@@ -119,7 +118,7 @@ public class AppleInstantiate_Hill : MonoBehaviour
 			else if (base.transform.name == "Hill_Curve_R" && !this.insV)
 			{
 				this.InstantiateVehicleC();
-				if (this.poob.LorR == flag)
+				if (this.poob.LorR == true)
 				{
 					this.left.SetActive(false);
 					this.right.SetActive(true);
@@ -185,7 +184,7 @@ public class AppleInstantiate_Hill : MonoBehaviour
 		{
 			this.tagged = true;
 		}
-		if (this.tagged == flag && this.target.ground.transform.root != base.transform)
+		if (this.tagged == true && this.target.ground.transform.root != base.transform)
 		{
 			if (Time.timeScale > 0.5f)
 			{

@@ -37,12 +37,11 @@ public class AppleInstantiate_HillCurve : MonoBehaviour
 
 	public void Update()
 	{
-		bool flag = true;
 		this.dist = this.target.transform.position - base.transform.position;
 		this.dis = this.dist.magnitude;
 		this.disnorm = Vector3.Normalize(this.dist);
 		this.dot = Vector3.Dot(this.disnorm, this.target.transform.forward);
-		if (this.ins == flag)
+		if (this.ins == true)
 		{
 			if (this.dis <= 5f || this.dot <= 0f)
 			{

@@ -42,27 +42,26 @@ public class fruitcollection : MonoBehaviour
 	}
 	
 	public void  Update (){
-		var isTrue = (bool)true ;
 		time = time + Time.deltaTime * 5;
-		if (sup ==  isTrue){
+		if (sup == true){
 			this.glow.SetActive(true ) ; 
 			sup =  false; 
 		}
-		if (mag ==  isTrue){
+		if (mag == true){
 			this.glow.SetActive(true ) ; 
 			mag =  false; 
 		}
-		if (sav ==  isTrue){
+		if (sav == true){
 			this.glow.SetActive(true ) ; 
 			sav =  false; 
 		}
-		if (mul ==  isTrue){
+		if (mul == true){
 			this.glow.SetActive(true ) ; 
 			mul =  false; 
 		}
 		if (!(time >= 2.5f))
 			particle.SetActive(true ) ; 
-		if (!(time < 2.5f) && (done ==  isTrue))
+		if (!(time < 2.5f) && (done == true))
 		{
 			postScore = scoren - preScore;
 			int index = (int)Mathf.Clamp(postScore-1,0,19);
