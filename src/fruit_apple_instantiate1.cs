@@ -45,8 +45,7 @@ public class fruit_apple_instantiate1 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var flag = true;
-		if (ins == flag)
+		if (ins == true)
 		{
 			StartCoroutine(InstantiateCoin());
 			ins = false;
@@ -56,24 +55,22 @@ public class fruit_apple_instantiate1 : MonoBehaviour
 	public virtual IEnumerator InstantiateCoin()
 	{
 		{
-			int _switch0 = fruitrand;
-			if (_switch0 == 1)
+			if (fruitrand == 1)
 			{
 				pos = transform.Find("FruitPlace1");
 			}
-			else if (_switch0 == 2)
+			else if (fruitrand == 2)
 			{
 				pos = transform.Find("FruitPlace2");
 			}
-			else if (_switch0 == 3)
+			else if (fruitrand == 3)
 			{
 				pos = transform.Find("FruitPlace3");
 			}
 		}
 		yield return null;
 		{
-			int _switch1 = fruitrand;
-			if (_switch1 == 1)
+			if (fruitrand == 1)
 			{
 				for (i = 0; i < 10; i++)
 				{
@@ -86,7 +83,7 @@ public class fruit_apple_instantiate1 : MonoBehaviour
 					}
 				}
 			}
-			else if (_switch1 == 2)
+			else if (fruitrand == 2)
 			{
 				for (i = 0; i < 10; i++)
 				{
@@ -99,7 +96,7 @@ public class fruit_apple_instantiate1 : MonoBehaviour
 					}
 				}
 			}
-			else if (_switch1 == 3)
+			else if (fruitrand == 3)
 			{
 				for (i = 0; i < 10; i++)
 				{
@@ -112,7 +109,7 @@ public class fruit_apple_instantiate1 : MonoBehaviour
 					}
 				}
 			}
-			else if (_switch1 == 4)
+			else if (fruitrand == 4)
 			{
 				coin = poolD.fruitpool.Find(poolD.IsCoinFree);
 				if (coin)

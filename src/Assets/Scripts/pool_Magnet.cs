@@ -244,25 +244,19 @@ public virtual void suptimeF () {
 		
 		
 		if(mulPower==ud){
-			float temtor1;
 			Color tempColor;
-			temtor1=Mathf.Clamp(Mathf.Sin(multtime*5),0.2f,0.6f);
 			tempColor=mulicon.color;
-			tempColor.r=temtor1;
+			tempColor.r=Mathf.Clamp(Mathf.Sin(multtime*5),0.2f,0.6f);
 			mulicon.color=tempColor;
 			
-			float temtor;
 			Color tempColor2;
-			temtor=Mathf.Clamp(Mathf.Sin(multtime*5),0.2f,0.6f);
 			tempColor2=mulicon.color;
-			tempColor2.g=temtor;
+			tempColor2.g=Mathf.Clamp(Mathf.Sin(multtime*5),0.2f,0.6f);
 			mulicon.color=tempColor2;
 			
-			float temtor2;
 			Color tempColor3;
-			temtor2=Mathf.Clamp(Mathf.Sin(multtime*5),0.2f,0.6f);
 			tempColor3=mulicon.color;
-			tempColor3.b=temtor2;
+			tempColor3.b=Mathf.Clamp(Mathf.Sin(multtime*5),0.2f,0.6f);
 			mulicon.color=tempColor3;
 			
 			

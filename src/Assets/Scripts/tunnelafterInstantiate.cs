@@ -151,24 +151,24 @@ public class tunnelafterInstantiate : MonoBehaviour {
 	}
 	
 	public virtual GameObject   InstantiateVehicle () {
-		GameObject v4temp=null ;
-		v4temp = poovehicles.coinPoolVehicles.Find ( poovehicles.IsCoinFree);
-		if(v4temp!=null)
+		GameObject vehicle=null ;
+		vehicle = poovehicles.coinPoolVehicles.Find ( poovehicles.IsCoinFree);
+		if(vehicle!=null)
 		{
-			v4temp.SetActive (true);
-			((Truck)v4temp.GetComponent (typeof(Truck))).direction = -1;
+			vehicle.SetActive (true);
+			((Truck)vehicle.GetComponent (typeof(Truck))).direction = -1;
 			
 			switch(ran){
 			case 0:
-			v4temp.transform.position = vehiclePos2.position;
-			v4temp.transform.rotation = vehiclePos.rotation;
+			vehicle.transform.position = vehiclePos2.position;
+			vehicle.transform.rotation = vehiclePos.rotation;
 			break;
 			case -1:
-			v4temp.transform.position = vehiclePos.position;
-			v4temp.transform.rotation = vehiclePos.rotation;
+			vehicle.transform.position = vehiclePos.position;
+			vehicle.transform.rotation = vehiclePos.rotation;
 			break;
 			}
 		}
-		return v4temp;
+		return vehicle;
 	}
 }
