@@ -58,7 +58,7 @@ public class fruit_apple_instantiate_Tunnel : MonoBehaviour
 	public virtual void Update()
 	{
 		bool distance = true;
-		if ((bool) target)
+		if (target)
 		{
 			dist = target.transform.position - transform.position;
 			dis = dist.magnitude;
@@ -88,8 +88,8 @@ public class fruit_apple_instantiate_Tunnel : MonoBehaviour
 
 	public virtual void instantiateM()
 	{
-		coinM = poolm.coinPoolM.Find(new Predicate<GameObject>(poolm.IsCoinFree));
-		if ((bool) coinM)
+		coinM = poolm.coinPoolM.Find(poolm.IsCoinFree);
+		if (coinM)
 		{
 			coinM.SetActive(true);
 			coinM.transform.position = transform.Find("FruitPlace3").position + (transform.Find("FruitPlace3").forward * -50) + (Vector3.up * 6);
@@ -99,22 +99,21 @@ public class fruit_apple_instantiate_Tunnel : MonoBehaviour
 
 	public virtual void instantiateS()
 	{
-		coinS = poolm.coinPoolS.Find(new Predicate<GameObject>(poolm.IsCoinFree));
-		if ((bool) coinS)
+		coinS = poolm.coinPoolS.Find(poolm.IsCoinFree);
+		if (coinS)
 		{
 			coinS.SetActive(true);
 			coinS.transform.position = transform.Find("FruitPlace2").position + (transform.Find("FruitPlace2").forward * -50) + (Vector3.up * 6);
-			float num = transform.localEulerAngles.y;
 			Vector3 localEulerAngles = coinS.transform.localEulerAngles;
-			localEulerAngles.y = num;
+			localEulerAngles.y = transform.localEulerAngles.y;
 			coinS.transform.localEulerAngles = localEulerAngles;
 		}
 	}
 
 	public virtual void InstantiateX()
 	{
-		coinX = poolm.coinPoolX.Find(new Predicate<GameObject>(poolm.IsCoinFree));
-		if ((bool) coinX)
+		coinX = poolm.coinPoolX.Find(poolm.IsCoinFree);
+		if (coinX)
 		{
 			coinX.SetActive(true);
 			coinX.transform.position = transform.Find("FruitPlace1").position + (transform.Find("FruitPlace1").forward * -50) + (Vector3.up * 6);
@@ -124,8 +123,7 @@ public class fruit_apple_instantiate_Tunnel : MonoBehaviour
 
 	public virtual IEnumerator InstantiateCoin()
 	{
-		int num = posrand;
-		if (num == 1)
+		if (posrand == 1)
 		{
 			pos = transform.Find("FruitPlace1");
 			rot = 20;
@@ -134,7 +132,7 @@ public class fruit_apple_instantiate_Tunnel : MonoBehaviour
 		}
 		else
 		{
-			if (num == 2)
+			if (posrand == 2)
 			{
 				pos = transform.Find("FruitPlace1");
 				rot = 20;
@@ -143,7 +141,7 @@ public class fruit_apple_instantiate_Tunnel : MonoBehaviour
 			}
 			else
 			{
-				if (num == 3)
+				if (posrand == 3)
 				{
 					pos = transform.Find("FruitPlace3");
 					rot = -20;
@@ -155,23 +153,21 @@ public class fruit_apple_instantiate_Tunnel : MonoBehaviour
 
 		yield return null;
 		
-		int num2 = fruitrand;
-		if (num2 == 1)
+		if (fruitrand == 1)
 		{
 			for (i = 0; i < 11; i++)
 			{
-				coin = poolA.fruitpool.Find(new Predicate<GameObject>(poolA.IsCoinFree));
-				if ((bool) coin)
+				coin = poolA.fruitpool.Find(poolA.IsCoinFree);
+				if (coin)
 				{
 					coin.SetActive(true);
 					if (curve != 1)
 					{
 						coin.transform.position = pos.position + (pos.forward * -50) + (pos.forward * i * 10);
 						coin.transform.rotation = transform.rotation;
-						float num3 = coin.transform.eulerAngles.y + rot;
 						Vector3 eulerAngles = coin.transform.eulerAngles;
-						Vector3 eulerAngles2 = new Vector3(eulerAngles.x, num3, eulerAngles.z);
-						coin.transform.eulerAngles = eulerAngles2;
+						eulerAngles.y += rot;
+						coin.transform.eulerAngles = eulerAngles;
 						((applescript) coin.transform.GetComponent(typeof(applescript))).timea = i * 18;
 					}
 					else
@@ -193,26 +189,24 @@ public class fruit_apple_instantiate_Tunnel : MonoBehaviour
 						}
 
 						coin.transform.rotation = transform.rotation;
-						float num4 = coin.transform.eulerAngles.y + rot;
-						Vector3 eulerAngles3 = coin.transform.eulerAngles;
-						Vector3 eulerAngles4 = new Vector3(eulerAngles3.x, num4, eulerAngles3.z);
-						coin.transform.eulerAngles = eulerAngles4;
+						Vector3 eulerAngles = coin.transform.eulerAngles;
+						eulerAngles.y += rot;
+						coin.transform.eulerAngles = eulerAngles;
 						((applescript) coin.transform.GetComponent(typeof(applescript))).timea = i * 18;
 					}
 				}
 
-				coin1 = poolB.fruitpool.Find(new Predicate<GameObject>(poolB.IsCoinFree));
-				if ((bool) coin1)
+				coin1 = poolB.fruitpool.Find(poolB.IsCoinFree);
+				if (coin1)
 				{
 					coin1.SetActive(true);
 					if (curve != 1)
 					{
 						coin1.transform.position = pos1.position + (pos.forward * -50) + (pos.forward * i * 10);
 						coin1.transform.rotation = transform.rotation;
-						float num5 = coin1.transform.eulerAngles.y + rot;
-						Vector3 eulerAngles5 = coin1.transform.eulerAngles;
-						Vector3 eulerAngles6 = new Vector3(eulerAngles5.x, num5, eulerAngles5.z);
-						coin1.transform.eulerAngles = eulerAngles6;
+						Vector3 eulerAngles = coin1.transform.eulerAngles;
+						eulerAngles.y += rot;
+						coin1.transform.eulerAngles = eulerAngles;
 						((applescript) coin1.GetComponent(typeof(applescript))).timea = i * 18;
 					}
 					else
@@ -234,10 +228,9 @@ public class fruit_apple_instantiate_Tunnel : MonoBehaviour
 						}
 
 						coin1.transform.rotation = transform.rotation;
-						float num6 = coin1.transform.eulerAngles.y + rot;
-						Vector3 eulerAngles7 = coin1.transform.eulerAngles;
-						Vector3 eulerAngles8 = new Vector3(eulerAngles7.x, num6, eulerAngles7.z);
-						coin1.transform.eulerAngles = eulerAngles8;
+						Vector3 eulerAngles = coin1.transform.eulerAngles;
+						eulerAngles.y += rot;
+						coin1.transform.eulerAngles = eulerAngles;
 						((applescript) coin1.transform.GetComponent(typeof(applescript))).timea = i * 18;
 					}
 				}
@@ -245,22 +238,21 @@ public class fruit_apple_instantiate_Tunnel : MonoBehaviour
 		}
 		else
 		{
-			if (num2 == 2)
+			if (fruitrand == 2)
 			{
 				for (i = 0; i < 11; i++)
 				{
-					coin = poolB.fruitpool.Find(new Predicate<GameObject>(poolB.IsCoinFree));
-					if ((bool) coin)
+					coin = poolB.fruitpool.Find(poolB.IsCoinFree);
+					if (coin)
 					{
 						coin.SetActive(true);
 						if (curve != 1)
 						{
 							coin.transform.position = pos.position + (pos.forward * -50) + (pos.forward * i * 10);
 							coin.transform.rotation = transform.rotation;
-							float num7 = coin.transform.eulerAngles.y + rot;
-							Vector3 eulerAngles9 = coin.transform.eulerAngles;
-							Vector3 eulerAngles10 = new Vector3(eulerAngles9.x, num7, eulerAngles9.z);
-							coin.transform.eulerAngles = eulerAngles10;
+							Vector3 eulerAngles = coin.transform.eulerAngles;
+							eulerAngles.y += rot;
+							coin.transform.eulerAngles = eulerAngles;
 							((applescript) coin.transform.GetComponent(typeof(applescript))).timea = i * 18;
 						}
 						else
@@ -282,26 +274,24 @@ public class fruit_apple_instantiate_Tunnel : MonoBehaviour
 							}
 
 							coin.transform.rotation = transform.rotation;
-							float num8 = coin.transform.eulerAngles.y + rot;
-							Vector3 eulerAngles11 = coin.transform.eulerAngles;
-							Vector3 eulerAngles12 = new Vector3(eulerAngles11.x, num8, eulerAngles11.z);
-							coin.transform.eulerAngles = eulerAngles12;
+							Vector3 eulerAngles = coin.transform.eulerAngles;
+							eulerAngles.y += rot;
+							coin.transform.eulerAngles = eulerAngles;
 							((applescript) coin.transform.GetComponent(typeof(applescript))).timea = i * 18;
 						}
 					}
 
-					coin1 = poolC.fruitpool.Find(new Predicate<GameObject>(poolC.IsCoinFree));
-					if ((bool) coin1)
+					coin1 = poolC.fruitpool.Find(poolC.IsCoinFree);
+					if (coin1)
 					{
 						coin1.SetActive(true);
 						if (curve != 1)
 						{
 							coin1.transform.position = pos1.position + (pos1.forward * -50) + (pos.forward * i * 10);
 							coin1.transform.rotation = transform.rotation;
-							float num9 = coin1.transform.eulerAngles.y + rot;
-							Vector3 eulerAngles13 = coin1.transform.eulerAngles;
-							Vector3 eulerAngles14 = new Vector3(eulerAngles13.x, num9, eulerAngles13.z);
-							coin1.transform.eulerAngles = eulerAngles14;
+							Vector3 eulerAngles = coin1.transform.eulerAngles;
+							eulerAngles.y += rot;
+							coin1.transform.eulerAngles = eulerAngles;
 							((applescript) coin1.GetComponent(typeof(applescript))).timea = i * 18;
 						}
 						else
@@ -323,10 +313,9 @@ public class fruit_apple_instantiate_Tunnel : MonoBehaviour
 							}
 
 							coin1.transform.rotation = transform.rotation;
-							float num10 = coin1.transform.eulerAngles.y + rot;
-							Vector3 eulerAngles15 = coin1.transform.eulerAngles;
-							Vector3 eulerAngles16 = new Vector3(eulerAngles15.x, num10, eulerAngles15.z);
-							coin1.transform.eulerAngles = eulerAngles16;
+							Vector3 eulerAngles = coin1.transform.eulerAngles;
+							eulerAngles.y += rot;
+							coin1.transform.eulerAngles = eulerAngles;
 							((applescript) coin1.transform.GetComponent(typeof(applescript))).timea = i * 18;
 						}
 					}
@@ -334,51 +323,48 @@ public class fruit_apple_instantiate_Tunnel : MonoBehaviour
 			}
 			else
 			{
-				if (num2 == 3)
+				if (fruitrand == 3)
 				{
 					for (i = 0; i < 11; i++)
 					{
-						coin = poolC.fruitpool.Find(new Predicate<GameObject>(poolC.IsCoinFree));
-						if ((bool) coin)
+						coin = poolC.fruitpool.Find(poolC.IsCoinFree);
+						if (coin)
 						{
 							coin.SetActive(true);
 							coin.transform.position = pos.position + (pos.forward * -50) + (pos.forward * i * 10);
 							coin.transform.rotation = transform.rotation;
-							float num11 = coin.transform.eulerAngles.y + rot;
-							Vector3 eulerAngles17 = coin.transform.eulerAngles;
-							Vector3 eulerAngles18 = new Vector3(eulerAngles17.x, num11, eulerAngles17.z);
-							coin.transform.eulerAngles = eulerAngles18;
+							Vector3 eulerAngles = coin.transform.eulerAngles;
+							eulerAngles.y += rot;
+							coin.transform.eulerAngles = eulerAngles;
 							((applescript) coin.transform.GetComponent(typeof(applescript))).timea = i * 18;
 						}
 
-						coin1 = poolA.fruitpool.Find(new Predicate<GameObject>(poolA.IsCoinFree));
-						if ((bool) coin1)
+						coin1 = poolA.fruitpool.Find(poolA.IsCoinFree);
+						if (coin1)
 						{
 							coin1.SetActive(true);
 							coin1.transform.position = pos1.position + (pos1.forward * -50) + (pos.forward * i * 10);
 							coin1.transform.rotation = transform.rotation;
-							float num12 = coin1.transform.eulerAngles.y + rot1;
-							Vector3 eulerAngles19 = coin1.transform.eulerAngles;
-							Vector3 eulerAngles20 = new Vector3(eulerAngles19.x, num12, eulerAngles19.z);
-							coin1.transform.eulerAngles = eulerAngles20;
+							Vector3 eulerAngles = coin1.transform.eulerAngles;
+							eulerAngles.y += rot1;
+							coin1.transform.eulerAngles = eulerAngles;
 							((applescript) coin1.transform.GetComponent(typeof(applescript))).timea = i * 18;
 						}
 					}
 				}
 				else
 				{
-					if (num2 == 4)
+					if (fruitrand == 4)
 					{
-						coin = poolD.fruitpool.Find(new Predicate<GameObject>(poolD.IsCoinFree));
-						if ((bool) coin)
+						coin = poolD.fruitpool.Find(poolD.IsCoinFree);
+						if (coin)
 						{
 							coin.SetActive(true);
 							coin.transform.position = pos.position + (Vector3.up * 6);
 							coin.transform.rotation = transform.rotation;
-							float num13 = coin.transform.eulerAngles.y + rot;
-							Vector3 eulerAngles21 = coin.transform.eulerAngles;
-							Vector3 eulerAngles22 = new Vector3(eulerAngles21.x, num13, eulerAngles21.z);
-							coin.transform.eulerAngles = eulerAngles22;
+							Vector3 eulerAngles = coin.transform.eulerAngles;
+							eulerAngles.y += rot;
+							coin.transform.eulerAngles = eulerAngles;
 						}
 					}
 				}

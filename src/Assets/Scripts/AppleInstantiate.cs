@@ -184,7 +184,7 @@ public class AppleInstantiate : MonoBehaviour
 		if (pooa.count < 25)
 		{
 			ab = false;
-			coin = pooa.coinPoola.Find(new Predicate<GameObject>(pooa.IsCoinFree));
+			coin = pooa.coinPoola.Find(pooa.IsCoinFree);
 			if (coin != null)
 			{
 				coin.SetActive(true);
@@ -283,7 +283,7 @@ public class AppleInstantiate : MonoBehaviour
 			}
 			else
 			{
-				coin = pooa.coinPoola.Find(new Predicate<GameObject>(pooa.IsCoinHFree));
+				coin = pooa.coinPoola.Find(pooa.IsCoinHFree);
 				coin.SetActive(true);
 				coin.transform.position = newPosition;
 				coin.transform.rotation = newRotation;
@@ -357,7 +357,7 @@ public class AppleInstantiate : MonoBehaviour
 		}
 		else
 		{
-			coin = pooa.coinPoola.Find(new Predicate<GameObject>(pooa.isCoinRightFree));
+			coin = pooa.coinPoola.Find(pooa.isCoinRightFree);
 			coin.SetActive(true);
 			beforetunnel tunnel = coin.GetComponent<beforetunnel>();
 			tunnel.g = 0;
@@ -406,7 +406,7 @@ public class AppleInstantiate : MonoBehaviour
 		{
 			z[1] = (c[0] == 1 && c[1] == 1) ? 1 : randir;
 		}
-		vehi = poovehicles.coinPoolVehicles.Find(new Predicate<GameObject>(poovehicles.IsCoinFree));
+		vehi = poovehicles.coinPoolVehicles.Find(poovehicles.IsCoinFree);
 		if (vehi != null)
 		{
 			vehi.SetActive(true);
@@ -459,7 +459,7 @@ public class AppleInstantiate : MonoBehaviour
 		}
 		if (pooa.level >= 2)
 		{
-			vehi1 = poovehicles.coinPoolVehicles.Find(new Predicate<GameObject>(poovehicles.IsCoinFree));
+			vehi1 = poovehicles.coinPoolVehicles.Find(poovehicles.IsCoinFree);
 			if (vehi1 != null)
 			{
 				vehi1.SetActive(true);

@@ -48,8 +48,7 @@ public class fruit_apple_instantiate_forest : MonoBehaviour
 
 	public  void Update ()
 	{
-		var isTrue = (bool)true ;
-		if ( ins ==  isTrue)
+		if ( ins == true)
 		{
 			StartCoroutine(this.InstantiateCoin());
 			ins = false ;
