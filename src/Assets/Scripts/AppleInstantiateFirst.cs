@@ -178,7 +178,7 @@ public class AppleInstantiateFirst : MonoBehaviour
 
 	public IEnumerator Destroy()
 	{
-		yield return new WaitForSeconds((float)5);
+		yield return new WaitForSeconds(5);
 		if (!this.hitscript.hit)
 		{
 			this.tagged = false;

@@ -56,7 +56,7 @@ public class fruit_apple_instantiate_forest : MonoBehaviour
 	}
 		
 	public virtual void  instantiateM (){
-		coinM = poolm.coinPoolM.Find(((pool_Magnet)poolm).IsCoinFree) ;
+		coinM = poolm.coinPoolM.Find(poolm.IsCoinFree) ;
 		if (coinM)
 		{
 			coinM.SetActive(true ); 
@@ -66,7 +66,7 @@ public class fruit_apple_instantiate_forest : MonoBehaviour
 	}
 
 	public virtual void  instantiateS (){
-		coinS = poolm.coinPoolS.Find(((pool_Magnet)poolm).IsCoinFree) ;
+		coinS = poolm.coinPoolS.Find(poolm.IsCoinFree) ;
 		if (coinS)
 		{
 			coinS.SetActive(true ); 
@@ -79,7 +79,7 @@ public class fruit_apple_instantiate_forest : MonoBehaviour
 	}
 	
 	public virtual void  instantiateSa (){
-		coinSa = poolm.coinPoolSa.Find(((pool_Magnet)poolm).IsCoinFree) ;
+		coinSa = poolm.coinPoolSa.Find(poolm.IsCoinFree) ;
 		if (coinSa)
 		{
 			coinSa.SetActive(true ); 
@@ -138,7 +138,7 @@ public class fruit_apple_instantiate_forest : MonoBehaviour
 					i = 0 ;
 					while (i < 10)
 					{
-						coin = poolA.fruitpool.Find(((pool_Apple)poolA).IsCoinFree) ;
+						coin = poolA.fruitpool.Find(poolA.IsCoinFree) ;
 						if (coin)
 						{
 							coin.SetActive(true ) ; 
@@ -155,7 +155,7 @@ public class fruit_apple_instantiate_forest : MonoBehaviour
 						i = 0 ;
 						while (i < 10)
 						{
-							coin = poolB.fruitpool.Find(((pool_Orange)poolB).IsCoinFree) ;
+							coin = poolB.fruitpool.Find(poolB.IsCoinFree) ;
 							if (coin)
 							{
 								coin.SetActive(true ); 
@@ -172,7 +172,7 @@ public class fruit_apple_instantiate_forest : MonoBehaviour
 							i = 0 ;
 							while (i < 10)
 							{
-								coin = poolC.fruitpool.Find(((pool_Mango)poolC).IsCoinFree) ;
+								coin = poolC.fruitpool.Find(poolC.IsCoinFree) ;
 								if (coin)
 								{
 									coin.SetActive(true ); 
@@ -186,7 +186,7 @@ public class fruit_apple_instantiate_forest : MonoBehaviour
 					else {
 						if (fruit == 4)
 						{
-								coin = poolD.fruitpool.Find(((pool_Jack)poolD).IsCoinFree) ;
+								coin = poolD.fruitpool.Find(poolD.IsCoinFree) ;
 								if (coin)
 								{
 									coin.SetActive(true ); 

@@ -29,50 +29,50 @@ public class pool_A : MonoBehaviour
 		randomhighwayname = coinPoola[randompoolhighway].name;
 	}
 	public virtual bool  IsCoinFree ( GameObject coin  ){
-		var free = (bool)(coin.name == randomhighwayname) ;
+		var free = coin.name == randomhighwayname;
 		if (free){
-			free = (bool)(!coin.activeInHierarchy);
+			free = !coin.activeInHierarchy;
 		}
 		return free ;
 	}
 	
 	public virtual bool  IsCoinHFree ( GameObject coin  ){
-		var free = (bool)(!coin.activeInHierarchy) ;
+		var free = !coin.activeInHierarchy;
 		if (free){
-			free = (bool)(coin.name == "Highway_Road");
+			free = coin.name == "Highway_Road";
 			if (!free){
-				free = (bool)(coin.name == "HighWay_UpDown");
+				free = coin.name == "HighWay_UpDown";
 			}
 			if (!free){
-				free = (bool)(coin.name == "HighWay_Curve_Left");
+				free = coin.name == "HighWay_Curve_Left";
 			}
 			if (!free){
-				free = (bool)(coin.name == "HighWay_Curve_Right");
+				free = coin.name == "HighWay_Curve_Right";
 			}
 		}
 		return free ;
 	}
 	
 	public virtual bool  isCoinPlaneFree ( GameObject coin  ){
-		var free = (bool)(!coin.activeInHierarchy) ;
+		var free = !coin.activeInHierarchy;
 		if (free){
-			free = (bool)(coin.name != "Highway_Road");
+			free = coin.name != "Highway_Road";
 		}
 		return free ;
 	}
 	
 	public virtual bool  isCoinRightFree ( GameObject coin  ){
-		var free = (bool)(!coin.activeInHierarchy) ;
+		var free = !coin.activeInHierarchy;
 		if (free){
-			free = (bool)(coin.name == "HighWay_Curve_Right_x");
+			free = coin.name == "HighWay_Curve_Right_x";
 		}
 		return free ;
 	}
 	
 	public virtual bool  isCoinTunnelFree ( GameObject coin  ){
-		var free = (bool)(!coin.activeInHierarchy) ;
+		var free = !coin.activeInHierarchy;
 		if (free){
-			free = (bool)(coin.name == "Tunnel");
+			free = coin.name == "Tunnel";
 		}
 		return free ;
 	}

@@ -17,18 +17,18 @@ public class pool_A1 : MonoBehaviour
 		randomhighwayname = coinPoola[randompoolhighway].name;
 	}
 	public virtual bool  IsCoinFree ( GameObject coin  ){
-		var free = (bool)(coin.name == randomhighwayname) ;
+		var free = coin.name == randomhighwayname;
 		if (free){
-			free = (bool)(!coin.activeInHierarchy);
+			free = !coin.activeInHierarchy;
 		}
 		return free ;
 	}
 	
 	public virtual bool  isCoinPlaneFree ( GameObject coin  ){
 		print ("check other function" ) ; 
-		var free = (bool)(!coin.activeInHierarchy) ;
+		var free = !coin.activeInHierarchy;
 		if (free){
-			free = (bool)(coin.name == "Highway_Road");
+			free = coin.name == "Highway_Road";
 		}
 		return free ;
 	}

@@ -9,7 +9,7 @@ public class pool_Bolder : MonoBehaviour
 		
 	public  void  Start (){}
 	public  virtual bool  IsCoinFree ( GameObject vehi  ){
-		var free = (bool)(!vehi.activeInHierarchy) ;
+		var free = !vehi.activeInHierarchy;
 		
 		return free ;
 	}

@@ -18,15 +18,15 @@ public class pool_F : MonoBehaviour
 		randomforestname = coinPoolf[randompoolforest].name;
 	}
 	public virtual bool  IsCoinFree ( GameObject coin  ){
-		var free = (bool)(coin.name == randomforestname) ;
+		var free = coin.name == randomforestname;
 		if (free){
-			free = (bool)(!coin.activeInHierarchy);
+			free = !coin.activeInHierarchy;
 		}
 		return free ;
 	}
 	
 	public virtual bool  IsCoinHFree ( GameObject coin  ){
-		var free = (bool)(!coin.activeInHierarchy) ;
+		var free = !coin.activeInHierarchy;
 		
 		return free ;
 	}

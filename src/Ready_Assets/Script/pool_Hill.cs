@@ -14,47 +14,47 @@ public class pool_Hill : MonoBehaviour
 	
 	public void  Update (){}
 	public virtual bool  IsCoinFree ( GameObject coin  ){
-		var free = (bool)(!coin.activeInHierarchy) ;
+		var free = !coin.activeInHierarchy;
 		
 		return free ;
 	}
 	
 	public virtual bool  isCoinPlaneFree ( GameObject coin  ){
-		var free = (bool)(!coin.activeInHierarchy) ;
+		var free = !coin.activeInHierarchy;
 		if (free){
-			free = (bool)(coin.name == "Highway_Road_Hill");
+			free = coin.name == "Highway_Road_Hill";
 		}
 		return free ;
 	}
 	
 	public virtual bool  isCoinCurveRFree ( GameObject coin  ){
-		var free = (bool)(!coin.activeInHierarchy) ;
+		var free = !coin.activeInHierarchy;
 		if (free){
-			free = (bool)(coin.name == "Hill_Curve_R");
+			free = coin.name == "Hill_Curve_R";
 		}
 		return free ;
 	}
 	
 	public virtual bool  isCoinCurveLFree ( GameObject coin  ){
-		var free = (bool)(!coin.activeInHierarchy) ;
+		var free = !coin.activeInHierarchy;
 		if (free){
-			free = (bool)(coin.name == "Hill_Curve_L");
+			free = coin.name == "Hill_Curve_L";
 		}
 		return free ;
 	}
 	
 	public virtual bool  isCoinUpFree ( GameObject coin  ){
-		var free = (bool)(!coin.activeInHierarchy) ;
+		var free = !coin.activeInHierarchy;
 		if (free){
-			free = (bool)(coin.name == "HighWay_Up_Curve");
+			free = coin.name == "HighWay_Up_Curve";
 		}
 		return free ;
 	}
 	
 	public virtual bool  isCoinDownFree ( GameObject coin  ){
-		var free = (bool)(!coin.activeInHierarchy) ;
+		var free = !coin.activeInHierarchy;
 		if (free){
-			free = (bool)(coin.name == "HighWay_Down_Curve");
+			free = coin.name == "HighWay_Down_Curve";
 		}
 		return free ;
 	}

@@ -12,47 +12,47 @@ public class pool_Hill_Down : MonoBehaviour
 	public void  Update (){}
 	
 	public virtual bool  IsCoinFree ( GameObject coin  ){
-		var free = (bool)(!coin.activeInHierarchy) ;
+		var free = !coin.activeInHierarchy;
 		
 		return free ;
 	}
 	
 	public virtual bool  isCoinPlaneFree ( GameObject coin  ){
-		var free = (bool)(!coin.activeInHierarchy) ;
+		var free = !coin.activeInHierarchy;
 		if (free){
-			free = (bool)(coin.name == "Highway_Road_Hill_Down");
+			free = coin.name == "Highway_Road_Hill_Down";
 		}
 		return free ;
 	}
 	
 	public virtual bool  isCoinCurveRFree ( GameObject coin  ){
-		var free = (bool)(!coin.activeInHierarchy) ;
+		var free = !coin.activeInHierarchy;
 		if (free){
-			free = (bool)(coin.name == "Hill_Curve_Down_R");
+			free = coin.name == "Hill_Curve_Down_R";
 		}
 		return free ;
 	}
 	
 	public virtual bool  isCoinCurveLFree ( GameObject coin  ){
-		var free = (bool)(!coin.activeInHierarchy) ;
+		var free = !coin.activeInHierarchy;
 		if (free){
-			free = (bool)(coin.name == "Hill_Curve_Down_L");
+			free = coin.name == "Hill_Curve_Down_L";
 		}
 		return free ;
 	}
 	
 	public virtual bool  isCoinUpFree ( GameObject coin  ){
-		var free = (bool)(!coin.activeInHierarchy) ;
+		var free = !coin.activeInHierarchy;
 		if (free){
-			free = (bool)(coin.name == "HighWay_Up_Curve");
+			free = coin.name == "HighWay_Up_Curve";
 		}
 		return free ;
 	}
 	
 	public virtual bool  isCoindownFree ( GameObject coin  ){
-		var free = (bool)(!coin.activeInHierarchy) ;
+		var free = !coin.activeInHierarchy;
 		if (free){
-			free = (bool)(coin.name == "HighWay_Down_Curve");
+			free = coin.name == "HighWay_Down_Curve";
 		}
 		return free ;
 	}

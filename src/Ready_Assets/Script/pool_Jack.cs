@@ -12,7 +12,7 @@ public class pool_Jack : MonoBehaviour
 	
 	public void  Update (){}
 	public virtual bool  IsCoinFree ( GameObject coin  ){
-		var free = (bool)(!coin.activeInHierarchy) ;
+		var free = !coin.activeInHierarchy;
 		
 		return free ;
 	}
