@@ -5,7 +5,7 @@ public partial class score : MonoBehaviour
 {
     public System.Collections.IEnumerator boss()
     {
-        if (((platform.transform.localEulerAngles.y > 41 && platform.transform.localEulerAngles.y < 103 && sardarselect == true)))
+        if (platform.transform.localEulerAngles.y > 41 && platform.transform.localEulerAngles.y < 103 && sardarselect == true)
         {
             Vector3 vector = left.localPosition;
             vector.x = 0;
@@ -31,7 +31,7 @@ public partial class score : MonoBehaviour
             check();
             yield break;
         }
-        if (((platform.transform.localEulerAngles.y > 0 && platform.transform.localEulerAngles.y < 67 && salluselect == true)))
+        if (platform.transform.localEulerAngles.y > 0 && platform.transform.localEulerAngles.y < 67 && salluselect == true)
         {
             Vector3 vector4 = left.localPosition;
             vector4.x = -50;
@@ -57,7 +57,7 @@ public partial class score : MonoBehaviour
             check();
             yield break;
         }
-        if (((platform.transform.localEulerAngles.y > 77 && platform.transform.localEulerAngles.y < 139 && salluselect == true)))
+        if (platform.transform.localEulerAngles.y > 77 && platform.transform.localEulerAngles.y < 139 && salluselect == true)
         {
             Vector3 vector7 = left.localPosition;
             vector7.x = 0;
@@ -83,7 +83,7 @@ public partial class score : MonoBehaviour
             check();
             yield break;
         }
-        if (((platform.transform.localEulerAngles.y < 103 && platform.transform.localEulerAngles.y > 41 && bossselect == true)))
+        if (platform.transform.localEulerAngles.y < 103 && platform.transform.localEulerAngles.y > 41 && bossselect == true)
         {
             Vector3 vector10 = left.localPosition;
             vector10.x = 0;
@@ -109,7 +109,7 @@ public partial class score : MonoBehaviour
             check();
             yield break;
         }
-        if (((platform.transform.localEulerAngles.y > 113 && platform.transform.localEulerAngles.y < 200 && bossselect == true)))
+        if (platform.transform.localEulerAngles.y > 113 && platform.transform.localEulerAngles.y < 200 && bossselect == true)
         {
             Vector3 vector13 = left.localPosition;
             vector13.x = 0;
@@ -135,7 +135,7 @@ public partial class score : MonoBehaviour
             check();
             yield break;
         }
-        if (((platform.transform.localEulerAngles.y > 149 && monkeyselect == true)))
+        if (platform.transform.localEulerAngles.y > 149 && monkeyselect == true)
         {
             Vector3 vector16 = left.localPosition;
             vector16.x = 0;
@@ -161,7 +161,7 @@ public partial class score : MonoBehaviour
             check();
             yield break;
         }
-        if (((platform.transform.localEulerAngles.y > 77 && platform.transform.localEulerAngles.y < 139 && monkeyselect == true)))
+        if (platform.transform.localEulerAngles.y > 77 && platform.transform.localEulerAngles.y < 139 && monkeyselect == true)
         {
             Vector3 vector19 = left.localPosition;
             vector19.x = 0;
@@ -187,7 +187,7 @@ public partial class score : MonoBehaviour
             check();
             yield break;
         }
-        if (((platform.transform.localEulerAngles.y < 31 || (platform.transform.localEulerAngles.y > 199 && sardarselect == true))))
+        if (platform.transform.localEulerAngles.y < 31 || (platform.transform.localEulerAngles.y > 199 && sardarselect == true))
         {
             Vector3 vector22 = left.localPosition;
             vector22.x = -50;
@@ -329,57 +329,57 @@ public partial class score : MonoBehaviour
         yield return new WaitForSeconds(0.5f);
         first.SetActive(false);
         firstT.SetActive(false);
-        foreach (GameObject coin11 in poolA.coinPoola)
+        foreach (GameObject coin in poolA.coinPoola)
         {
-            coin11.SetActive(false);
+            coin.SetActive(false);
         }
         poolA.count = 0;
-        foreach (GameObject coin12 in poolH.coinPoolb)
+        foreach (GameObject coin in poolH.coinPoolb)
         {
-            coin12.SetActive(false);
+            coin.SetActive(false);
         }
         poolH.counthill = 0;
-        foreach (GameObject coin13 in poolV.coinPoolVehicles)
+        foreach (GameObject coin in poolV.coinPoolVehicles)
         {
-            coin13.SetActive(false);
+            coin.SetActive(false);
         }
         poolHD.counthill = 0;
-        foreach (GameObject coin14 in poolHD.coinPoolb)
+        foreach (GameObject coin in poolHD.coinPoolb)
         {
-            coin14.SetActive(false);
+            coin.SetActive(false);
         }
-        foreach (GameObject fruit13 in poolM.fruitpool)
+        foreach (GameObject fruit in poolM.fruitpool)
         {
-            fruit13.SetActive(false);
+            fruit.SetActive(false);
         }
-        foreach (GameObject fruit14 in poolO.fruitpool)
+        foreach (GameObject fruit in poolO.fruitpool)
         {
-            fruit14.SetActive(false);
+            fruit.SetActive(false);
         }
-        foreach (GameObject fruit15 in poolAp.fruitpool)
+        foreach (GameObject fruit in poolAp.fruitpool)
         {
-            fruit15.SetActive(false);
+            fruit.SetActive(false);
         }
-        foreach (GameObject coin15 in poolF.coinPoolf)
+        foreach (GameObject coin in poolF.coinPoolf)
         {
-            coin15.SetActive(false);
+            coin.SetActive(false);
         }
         poolF.count = 0;
-        foreach (GameObject coin16 in poolMag.coinPoolM)
+        foreach (GameObject coin in poolMag.coinPoolM)
         {
-            coin16.SetActive(false);
+            coin.SetActive(false);
         }
-        foreach (GameObject coin17 in poolMag.coinPoolS)
+        foreach (GameObject coin in poolMag.coinPoolS)
         {
-            coin17.SetActive(false);
+            coin.SetActive(false);
         }
-        foreach (GameObject coin18 in poolMag.coinPoolX)
+        foreach (GameObject coin in poolMag.coinPoolX)
         {
-            coin18.SetActive(false);
+            coin.SetActive(false);
         }
-        foreach (GameObject coin19 in poolMag.coinPoolS)
+        foreach (GameObject coin in poolMag.coinPoolS)
         {
-            coin19.SetActive(false);
+            coin.SetActive(false);
         }
         poolMag.magtimeF();
         poolMag.suptimeF();
