@@ -7,7 +7,7 @@ using Xunit;
 public class JobTests
 {
 	[Fact]
-	public void Job01_StartUp_SplashAndLoadingScreensEndInTheGame()
+	public void StartUp_SplashAndLoadingScreensEndInTheGame()
 	{
 		Debug.quiet = true;
 		var g = new Game();
@@ -32,7 +32,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job02_HomeMenu_SettingsAudioTutorialCreditsQuitAndHighScore()
+	public void HomeMenu_SettingsAudioTutorialCreditsQuitAndHighScore()
 	{
 		var g = Run.Home();
 		var s = Run.Score;
@@ -59,7 +59,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job03_CharacterSelect_DragTurnsAndSelectsTapPlaysAnAction()
+	public void CharacterSelect_DragTurnsAndSelectsTapPlaysAnAction()
 	{
 		var g = Run.Home();
 		var s = Run.Score;
@@ -80,7 +80,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job04_BuyingCharacters_WithGemsOrTheBuyScreen()
+	public void BuyingCharacters_WithGemsOrTheBuyScreen()
 	{
 		var g = Run.Home();
 		var s = Run.Score;
@@ -102,7 +102,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job05_PowerUpgrades_WindowFacefriendAndHome()
+	public void PowerUpgrades_WindowFacefriendAndHome()
 	{
 		var g = Run.PowerMenu(3000);
 		var s = Run.Score;
@@ -119,7 +119,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job06_StartingARun_TheChosenRiderRidesWithTheHud()
+	public void StartingARun_TheChosenRiderRidesWithTheHud()
 	{
 		Run.Riding(home =>
 		{
@@ -140,7 +140,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job07_Riding_LaneChangeJumpDistanceAndTheCameraBehind()
+	public void Riding_LaneChangeJumpDistanceAndTheCameraBehind()
 	{
 		var g = Run.Riding();
 		var sc = Run.Scooter;
@@ -162,7 +162,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job08_EndlessRoad_HighwayForestTunnelHillAndBack()
+	public void EndlessRoad_HighwayForestTunnelHillAndBack()
 	{
 		var g = Run.Riding();
 		g.Swipe("left"); // in a side lane, a branch of each fork, not the rock between them
@@ -188,7 +188,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job09_Traffic_ATruckStopsTheScooterAndItsWheelsTurn()
+	public void Traffic_ATruckStopsTheScooterAndItsWheelsTurn()
 	{
 		var g = Run.Riding(seed: 3); // with seed 1, the first thing met in the middle lane is the fork's rock
 		var sc = Run.Scooter;
@@ -205,7 +205,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job10_FruitAndScore_PickUpIntoTheHudCounters()
+	public void FruitAndScore_PickUpIntoTheHudCounters()
 	{
 		var g = Run.Riding();
 		var s = Run.Score;
@@ -217,7 +217,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job11_PowerUps_MagnetSuperMultiplierSaveMeAndRocket()
+	public void PowerUps_MagnetSuperMultiplierSaveMeAndRocket()
 	{
 		var g = Run.Riding(seed: 3);
 		var mag = Run.Score.poolMag;
@@ -244,7 +244,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job12_CrashSaveMeAndTheBoard()
+	public void CrashSaveMeAndTheBoard()
 	{
 		var g = Run.Riding();
 		var sc = Run.Scooter;
@@ -270,7 +270,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job13_PauseMenu_PauseResumeRestartAndHome()
+	public void PauseMenu_PauseResumeRestartAndHome()
 	{
 		var g = Run.Riding();
 		var sc = Run.Scooter;
@@ -298,7 +298,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job14_Tutorial_SlowMotionUntilTheAskedSwipe()
+	public void Tutorial_SlowMotionUntilTheAskedSwipe()
 	{
 		var g = Run.Home();
 		var sc = Run.Scooter;
@@ -317,7 +317,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job15_Sound_MusicFadesClicksPointsAndCrash()
+	public void Sound_MusicFadesClicksPointsAndCrash()
 	{
 		var g = Run.Riding(home => Assert.True(Run.Score.sC.backgroundMusicM.isPlaying));
 		var sC = Run.Score.sC;
@@ -333,7 +333,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job16_SmallEffects_FromTheCrashToTheBoard()
+	public void SmallEffects_FromTheCrashToTheBoard()
 	{
 		var g = Run.Riding();
 		var sc = Run.Scooter;
