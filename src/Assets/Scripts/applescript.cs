@@ -38,7 +38,6 @@ public class applescript : MonoBehaviour {
 
 	public virtual void  FixedUpdate ()
 	{
-		bool boo= true;
 		if((target))
 		{	
 			dist = target.transform.position - transform.position;
@@ -49,7 +48,7 @@ public class applescript : MonoBehaviour {
 			if(dis<3)
 			{
 				multiplier = score.multiplier;
-				if(poolm.mulPower==boo)
+				if(poolm.mulPower==true)
 					score.scoren = score.scoren +1*multiplier;
 				else	
 					score.scoren = score.scoren +1;
@@ -60,7 +59,7 @@ public class applescript : MonoBehaviour {
 			}else if(dis>5 && dot>0.5f ){
 				transform.localScale = new Vector3(2,2,2);
 				gameObject.SetActive(false);		
-			}else if(poolm.magnetPower==boo && dis <30){
+			}else if(poolm.magnetPower==true && dis <30){
 				
 				transform.position = Vector3.SmoothDamp(transform.position,target.transform.position, ref coinvelo, 0.04f);
 				transform.localScale = Vector3.Lerp(transform.localScale, new Vector3(1,1,1), 0.2f);

@@ -67,9 +67,8 @@ public class beforetunnel : MonoBehaviour {
 	// Update is called once per frame
 	public virtual void  Update ()
 	{
-		bool boo = true;
 		upcurvetime += Time.deltaTime;
-		if(insV == boo)
+		if(insV == true)
 			insV = false;		
 		dist = target.transform.position - transform.position;
 		dis = dist.magnitude;
@@ -82,13 +81,13 @@ public class beforetunnel : MonoBehaviour {
 			tagged = true;
 		}
 		
-		if(inst==boo && dis < 130 && g == 0)
+		if(inst==true && dis < 130 && g == 0)
 		{	
 			InstantiateCoin();
 			inst = false;
 	    }
 	    
-    	if(tagged==boo && target.ground.transform.root != transform && Time.timeScale > 0.5f){
+    	if(tagged==true && target.ground.transform.root != transform && Time.timeScale > 0.5f){
 			tagged = false;
 			StartCoroutine(Destroy());
 		}

@@ -174,8 +174,7 @@ public virtual void suptimeF () {
 	
 	void FixedUpdate () {
 	
-		bool ud=true;
-		if(supPower==ud){
+		if(supPower==true){
 			
 			
 			if(suptime>plrprefsuptime-3){
@@ -213,11 +212,10 @@ public virtual void suptimeF () {
 	
 	void Update () {
 	
-		bool ud=true;
 	
 	savetime+=Time.deltaTime;
 	
-		if(magnetPower==ud){
+		if(magnetPower==true){
 			
 			
 		if(time>plrprefmagtime-3){
@@ -243,7 +241,7 @@ public virtual void suptimeF () {
 		
 		
 		
-		if(mulPower==ud){
+		if(mulPower==true){
 			Color tempColor;
 			tempColor=mulicon.color;
 			tempColor.r=Mathf.Clamp(Mathf.Sin(multtime*5),0.2f,0.6f);
@@ -300,7 +298,7 @@ public virtual void suptimeF () {
 		
 		
 			
-		if(rocketPower==ud){
+		if(rocketPower==true){
 			
 			if(rockettime<=10){
 			

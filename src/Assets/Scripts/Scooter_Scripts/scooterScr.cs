@@ -157,7 +157,6 @@ public class scooterScr : MonoBehaviour
 	}
 
 	public void Update (){
-        bool b = true;
 		Physics.Raycast (scoodum.position+Vector3.up*9,down,out wh,45,mask);
 		if (wh.collider != null)
 			ground = wh.collider.gameObject;
@@ -165,7 +164,7 @@ public class scooterScr : MonoBehaviour
 			Physics.Raycast (scoodum.position+Vector3.up*9+transform.forward*0.7f,down,out wh,45,mask);
 			ground = wh.collider.gameObject;
 		}
-		if (poolmag.supPower == b && !supstart) {
+		if (poolmag.supPower == true && !supstart) {
 			if(rocket>1)
 			speeda =40;
 			else
@@ -174,7 +173,7 @@ public class scooterScr : MonoBehaviour
 			turnSpeed = speed / turnRadius*57.29578f;
 			supstart = true;
 			slowvelo = 0;
-		} else if (supstart == b && poolmag.supPowert == false) {
+		} else if (supstart == true && poolmag.supPowert == false) {
 			if(slowdelay>4)
 			{
 				supstart = false;	
@@ -201,7 +200,7 @@ public class scooterScr : MonoBehaviour
             go = false;
 
 		}
-        else if(go==b)
+        else if(go==true)
 		{
 
             if (startB == false)
@@ -233,7 +232,6 @@ public class scooterScr : MonoBehaviour
 	public void FixedUpdate (){}
 
 	public void  GetInput (){
-        bool b = true;
 		int i = 0;
 		Touch[] so = Input.touches;
 		int yy = so.Length;
@@ -257,7 +255,7 @@ public class scooterScr : MonoBehaviour
 							{
 								Time.timeScale =1;
 								swipeR.active = false;
-								pause.gameObject.SetActive(b);
+								pause.gameObject.SetActive(true);
 							}
 							thumb.active = false;
 							strap=0;
@@ -270,7 +268,7 @@ public class scooterScr : MonoBehaviour
 							{
 								Time.timeScale =1;
 								swipeR.active = false;
-								pause.gameObject.SetActive(b);
+								pause.gameObject.SetActive(true);
 							}
 							thumb.active = false;
 							strap=1;
@@ -283,7 +281,7 @@ public class scooterScr : MonoBehaviour
 							{
 								Time.timeScale =1;
 								swipeL.active = false;
-								pause.gameObject.SetActive(b);
+								pause.gameObject.SetActive(true);
 							}
 							thumb.active = false;
 							strap=-1;
@@ -296,7 +294,7 @@ public class scooterScr : MonoBehaviour
 							{
 								Time.timeScale =1;
 								swipeL.active = false;
-								pause.gameObject.SetActive(b);
+								pause.gameObject.SetActive(true);
 							}
 							thumb.active = false;
 							strap=0;
@@ -329,7 +327,7 @@ public class scooterScr : MonoBehaviour
 							swiped = true;
 						}
 						else if(obname=="Forest_UpDown"  || obname=="Foreststraightroad") {
-							if(lorr.lorr==b)
+							if(lorr.lorr==true)
 								dis = 0;
 							else
 								dis = 180;
@@ -358,7 +356,7 @@ public class scooterScr : MonoBehaviour
 							{
 								Time.timeScale =1;
 								swipeU.active = false;
-								pause.gameObject.SetActive(b);
+								pause.gameObject.SetActive(true);
 							}
 							thumb.active = false;
 							banko.localRotation = Quaternion.identity;
@@ -393,8 +391,7 @@ public class scooterScr : MonoBehaviour
 
 
 	public IEnumerator  Check_If_Scooter_Is_Flipped (){
-        bool b = true;
-        if (colf.hit == b && !GameOver)
+        if (colf.hit == true && !GameOver)
         {
 			Sc.stop=true;
 			resetTimer += Time.deltaTime;
@@ -531,8 +528,7 @@ public class scooterScr : MonoBehaviour
 				}
 
 	public void jum (){
-        bool b = true;
-		if (poolmag.rocketPower != b)
+		if (poolmag.rocketPower != true)
 			jumM = 1;
 		else
 			jumM = 0.7f;
@@ -704,7 +700,6 @@ public class scooterScr : MonoBehaviour
 	}
 
 	public void  movest (){
-        bool b = true;
         if (!fallen)
         {
 			if (straptime < maxstraptime && grname!="HighWay_Curve_L"&& grname!="HighWay_Curve_R") {
@@ -717,7 +712,7 @@ public class scooterScr : MonoBehaviour
 								strap * 190, straptime / maxstraptime), 
 							scoodum.localPosition.y, 
 							scoodum.localPosition.z);
-				if(poolmag.rocketPower != b)
+				if(poolmag.rocketPower != true)
 				{
 					scoodum.localEulerAngles = 
 							new Vector3(
