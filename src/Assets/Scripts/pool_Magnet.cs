@@ -93,20 +93,20 @@ public class pool_Magnet : MonoBehaviour {
 	
 	public virtual void magtimeF () {
 		
-		int tem=PlayerPrefs.GetInt("magcount");
-		if(tem==0){
+		int level=PlayerPrefs.GetInt("magcount");
+		if(level==0){
 			plrprefmagtime=5;
 		}
-		else if (tem==1){
+		else if (level==1){
 			plrprefmagtime=10;
 		}
-		else if (tem==2){
+		else if (level==2){
 			plrprefmagtime=15;
 		}
-		else if (tem==3){
+		else if (level==3){
 			plrprefmagtime=20;
 		}
-		else if (tem==4){
+		else if (level==4){
 		
 		plrprefmagtime=25;
 		}
@@ -117,20 +117,20 @@ public class pool_Magnet : MonoBehaviour {
 	}
 	public virtual void multtimeF () {
 		
-		int tem=PlayerPrefs.GetInt("mulcount");
-		if(tem==0){
+		int level=PlayerPrefs.GetInt("mulcount");
+		if(level==0){
 			plrprefmultime=5;
 		}
-		else if (tem==1){
+		else if (level==1){
 			plrprefmultime=10;
 		}
-		else if (tem==2){
+		else if (level==2){
 			plrprefmultime=15;
 		}
-		else if (tem==3){
+		else if (level==3){
 			plrprefmultime=20;
 		}
-		else if (tem==4){
+		else if (level==4){
 		
 		plrprefmultime=25;
 		}
@@ -142,24 +142,24 @@ public class pool_Magnet : MonoBehaviour {
 	
 public virtual void suptimeF () {
 		
-		int tem=PlayerPrefs.GetInt("supcount");
-		if(tem==0){
+		int level=PlayerPrefs.GetInt("supcount");
+		if(level==0){
 			plrprefsuptime=5;
 			xsuptime=5;
 		}
-		else if (tem==1){
+		else if (level==1){
 			plrprefsuptime=10;
 			xsuptime=10;
 		}
-		else if (tem==2){
+		else if (level==2){
 			plrprefsuptime=15;
 			xsuptime=15;
 		}
-		else if (tem==3){
+		else if (level==3){
 			plrprefsuptime=20;
 			xsuptime=20;
 		}
-		else if (tem==4){
+		else if (level==4){
 			plrprefsuptime=25;
 			xsuptime=25;
 		}
@@ -434,10 +434,10 @@ public virtual void suptimeF () {
 	public virtual void kapeflicker () {
 		
 		capetime+=Time.deltaTime;
-			float tfpm=0.1f+Mathf.Sin(capetime*11);
-			Color cpm=capemat.color;
-			cpm.a=tfpm;
-			capemat.color=cpm;
+			float alpha=0.1f+Mathf.Sin(capetime*11);
+			Color color=capemat.color;
+			color.a=alpha;
+			capemat.color=color;
 			
 	
 	
@@ -446,10 +446,10 @@ public virtual void suptimeF () {
 	public virtual void magflicker () {
 		
 		magtime+=Time.deltaTime;
-			float tfpm=0.1f+Mathf.Sin(magtime*11);
-			Color cpm=magmat.color;
-			cpm.a=tfpm;
-			magmat.color=cpm;
+			float alpha=0.1f+Mathf.Sin(magtime*11);
+			Color color=magmat.color;
+			color.a=alpha;
+			magmat.color=color;
 			
 	
 	

@@ -233,12 +233,11 @@ public class scooterScr : MonoBehaviour
 
 	public void  GetInput (){
 		int i = 0;
-		Touch[] so = Input.touches;
-		int yy = so.Length;
-		for (; i < yy; i++) {
-			TouchPhase outcomet = so[i].phase;
+		Touch[] touches = Input.touches;
+		for (; i < touches.Length; i++) {
+			TouchPhase outcomet = touches[i].phase;
 			if (outcomet == TouchPhase.Began) {
-				startPos = so[i].position;
+				startPos = touches[i].position;
 				startTimeS = Time.time;
 				couldBeSwipe = true;
 				swiped = false;
@@ -246,11 +245,11 @@ public class scooterScr : MonoBehaviour
 				
 			} else if(outcomet == TouchPhase.Moved) {		
 				if (!swiped) {
-					float blo = so[i].position.y - startPos.y;
-					float swlo = so[i].position.x - startPos.x;
-					if (Mathf.Abs(swlo) > Mathf.Abs(blo/1.37f)) {
+					float swipeY = touches[i].position.y - startPos.y;
+					float swipeX = touches[i].position.x - startPos.x;
+					if (Mathf.Abs(swipeX) > Mathf.Abs(swipeY/1.37f)) {
 						Sc.whip ();
-						if (swlo >5 && obname=="HighWay_UpDownTutorial" && Tlorr==1 && strap==-1) {
+						if (swipeX >5 && obname=="HighWay_UpDownTutorial" && Tlorr==1 && strap==-1) {
 							if(Time.timeScale != 1)
 							{
 								Time.timeScale =1;
@@ -263,7 +262,7 @@ public class scooterScr : MonoBehaviour
 							straptime=0;
 							swiped = true;
 						} 
-						else if(swlo >5 && obname=="HighWay_UpDownTutorial" && Tlorr==1 && strap==0) {
+						else if(swipeX >5 && obname=="HighWay_UpDownTutorial" && Tlorr==1 && strap==0) {
 							if(Time.timeScale != 1)
 							{
 								Time.timeScale =1;
@@ -276,7 +275,7 @@ public class scooterScr : MonoBehaviour
 							straptime=0;
 							swiped = true;
 						}
-						else if(swlo <-5 && obname=="HighWay_UpDownTutorial" && Tlorr==0 && strap==0) {
+						else if(swipeX <-5 && obname=="HighWay_UpDownTutorial" && Tlorr==0 && strap==0) {
 							if(Time.timeScale != 1)
 							{
 								Time.timeScale =1;
@@ -289,7 +288,7 @@ public class scooterScr : MonoBehaviour
 							straptime=0;
 							swiped = true;
 						}
-						else if(swlo <-5 && obname=="HighWay_UpDownTutorial" && Tlorr==0 && strap==1) {
+						else if(swipeX <-5 && obname=="HighWay_UpDownTutorial" && Tlorr==0 && strap==1) {
 							if(Time.timeScale != 1)
 							{
 								Time.timeScale =1;
@@ -303,24 +302,24 @@ public class scooterScr : MonoBehaviour
 							swiped = true;
 						}
 						else if (obname=="HighWay_UpDownTutorial") {	}
-						else if (swlo >5 && obname!="HighWay_Half_Curve" && obname!="Forest_UpDown" && obname!="Foreststraightroad" && strap==-1) {
+						else if (swipeX >5 && obname!="HighWay_Half_Curve" && obname!="Forest_UpDown" && obname!="Foreststraightroad" && strap==-1) {
 							strap=0;
 							strapy=1;
 							straptime=0;
 							swiped = true;
-						} else if(swlo >5 && obname!="HighWay_Half_Curve" && obname!="Forest_UpDown" && obname!="Foreststraightroad" && strap==0) {
+						} else if(swipeX >5 && obname!="HighWay_Half_Curve" && obname!="Forest_UpDown" && obname!="Foreststraightroad" && strap==0) {
 							strap=1;
 							strapy=1;
 							straptime=0;
 							swiped = true;
 						}
-						else if(swlo <-5 && obname!="HighWay_Half_Curve"&& obname!="Forest_UpDown" && obname!="Foreststraightroad" && strap==0) {
+						else if(swipeX <-5 && obname!="HighWay_Half_Curve"&& obname!="Forest_UpDown" && obname!="Foreststraightroad" && strap==0) {
 							strap=-1;
 							strapy=-1;
 							straptime=0;
 							swiped = true;
 						}
-						else if(swlo <-5 && obname!="HighWay_Half_Curve"&& obname!="Forest_UpDown"  && obname!="Foreststraightroad" && strap==1) {
+						else if(swipeX <-5 && obname!="HighWay_Half_Curve"&& obname!="Forest_UpDown"  && obname!="Foreststraightroad" && strap==1) {
 							strap=0;
 							strapy=-1;
 							straptime=0;
@@ -331,7 +330,7 @@ public class scooterScr : MonoBehaviour
 								dis = 0;
 							else
 								dis = 180;
-									if(swlo >5 && scoodum.localPosition.x < -150+dis) {
+									if(swipeX >5 && scoodum.localPosition.x < -150+dis) {
 										if(dis == 0)
 										strap=0;
 										else
@@ -340,7 +339,7 @@ public class scooterScr : MonoBehaviour
 										straptime=0;
 										swiped = true;
 									}
-									if(swlo <-5 && scoodum.localPosition.x > -20+dis) {
+									if(swipeX <-5 && scoodum.localPosition.x > -20+dis) {
 										if(dis == 0)
 										strap=-1;
 										else
@@ -351,7 +350,7 @@ public class scooterScr : MonoBehaviour
 									}
 							}
 					} else {
-						if (blo > 10 && obname=="HighWay_UpDownTutorial" && Tlorr==2) {
+						if (swipeY > 10 && obname=="HighWay_UpDownTutorial" && Tlorr==2) {
 							if(Time.timeScale != 1)
 							{
 								Time.timeScale =1;
@@ -365,7 +364,7 @@ public class scooterScr : MonoBehaviour
 							prevjumptime = Time.time;
 						}
 						else if(obname=="HighWay_UpDownTutorial") {		}
-						else if (blo>10) {
+						else if (swipeY>10) {
 							jumpdiff = Time.time - prevjumptime;
 							if(jumpdiff>0.8f)
 							{
@@ -380,7 +379,7 @@ public class scooterScr : MonoBehaviour
 				}
 			} else if (outcomet == TouchPhase.Ended) {
 				float perc = (Time.time - startTimeS) ;
-				float swipeDist = (so[i].position - startPos).magnitude;
+				float swipeDist = (touches[i].position - startPos).magnitude;
 				if (couldBeSwipe && perc < maxSwipeTime && !(swipeDist <= 50)) {
                         swiped = false;
 				}
@@ -483,8 +482,8 @@ public class scooterScr : MonoBehaviour
 		}
 		scoodum.localEulerAngles = new Vector3  (scoodum.localEulerAngles.x,0,scoodum.localEulerAngles.z);
 		banko.transform.localEulerAngles = new Vector3 (banko.transform.localEulerAngles.x, banko.transform.localEulerAngles.y, 0);
-		float smx = scoodum.localPosition.x/1.3f;
-		this.camTarget.localPosition = new Vector3 (smx, this.camTarget.localPosition.y, this.camTarget.localPosition.z);
+		float camX = scoodum.localPosition.x/1.3f;
+		this.camTarget.localPosition = new Vector3 (camX, this.camTarget.localPosition.y, this.camTarget.localPosition.z);
 		(cam.GetComponent(typeof(CarCamera)) as CarCamera).target = transform.Find ("Scooter_CamTarget");
 		(cam.GetComponent(typeof(CarCamera)) as CarCamera).move = false;
 		resetTimer = 0;
@@ -535,9 +534,9 @@ public class scooterScr : MonoBehaviour
 		if (!jumpc) {
 			ac += Time.deltaTime * 500;
 			gravityc += Time.deltaTime *ac * ac * ac / 9000 * jumM; 
-			float tg = Mathf.Clamp (scoodum.localPosition.y - gravityc *
+			float height = Mathf.Clamp (scoodum.localPosition.y - gravityc *
 				Time.deltaTime * 10, 0.0f, 450.0f);
-			scoodum.localPosition = new Vector3 (scoodum.localPosition.x, tg, scoodum.localPosition.z);
+			scoodum.localPosition = new Vector3 (scoodum.localPosition.x, height, scoodum.localPosition.z);
 			if (scoodum.localPosition.y < 20) {
 				banko.localEulerAngles = new Vector3 (0, banko.localEulerAngles.y, banko.localEulerAngles.z);
 			} else
